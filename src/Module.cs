@@ -1,106 +1,132 @@
-internal class Module {
+internal class NativeMethods {
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void* memmove(void* p0, void* p1, uint p2);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void delete(void* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void mt(void* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void* @new(uint p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int __CxxQueryExceptionSize();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int __CxxDetectRethrow(void* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* mu();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* mv();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* mw();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* mx();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamCreateException(int p0, sbyte* p1, sbyte* p2, uint p3, soam.IException** p4);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamGetException(soam.IException** p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofISession3();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIOutputStream();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamAllocateOutputStream(soam.IObjectUnknown** p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void my(std._String_base* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void mz(std._String_base* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamCreateI18NMessage(
         int p0,
         sbyte* p1,
@@ -119,130 +145,162 @@ internal class Module {
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamDestroyI18NMessage(sbyte** p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofITaskOutputHandle();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe void* na(uint p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe uint nb();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamAllocateSecurityBuffer(uint p0, void** p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamSetException(soam.IException* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* nc();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIServiceContext2();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofISessionContext();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofITaskContext();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIServiceDriver2();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamGetServiceDriver(soam.IObjectUnknown** p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe uint strlen(sbyte* p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIVersionedServiceContainer2();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIVersionedServiceContainer();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIUserObjectUnknown();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIObjectUnknown();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIException();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofITaskInputHandle2();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIEnumItems();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern int __constTimeoutInfinite();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIInputStream();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* nd();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* ne();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* nf();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofINamedAttributes();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamAllocateNamedAttributes(soam.IObjectUnknown** p0);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern int soamInitialize();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern int soamUninitialize();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* __uuidofIConnection3();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamConnect(
         sbyte* p0,
         sbyte* p1,
@@ -252,6 +310,7 @@ internal class Module {
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe int soamConnectToCluster(
         sbyte* p0,
         sbyte* p1,
@@ -262,6 +321,7 @@ internal class Module {
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
+    [global::System.Runtime.InteropServices.DllImport("libsoam")]
     public static extern unsafe sbyte* ng();
 
 
@@ -278,12 +338,12 @@ internal class Module {
     }
 
     public static unsafe AutoFreeIntPtrGlobal* fh(AutoFreeIntPtrGlobal* t, void* p) {
-        *(int*) t = ((int) p);
+        *(nint*) t = ((nint) p);
         return t;
     }
 
     public static unsafe void fi(AutoFreeIntPtrGlobal* p) {
-        global::System.IntPtr ptr = new global::System.IntPtr(*(int*) p);
+        global::System.IntPtr ptr = new global::System.IntPtr(*(nint*) p);
         global::System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
     }
 
@@ -296,7 +356,7 @@ internal class Module {
     }
 
     public static unsafe soam.g* fp(soam.g* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -310,20 +370,20 @@ internal class Module {
     }
 
     public static unsafe soam.IException* fs(soam.g* p) {
-        return (soam.IException*) (*(int*) p);
+        return (soam.IException*) (*(nint*) p);
     }
 
     public static unsafe soam.IException* ft(soam.g* p) {
-        return (soam.IException*) (*(int*) p);
+        return (soam.IException*) (*(nint*) p);
     }
 
     public static unsafe soam.j* fu(soam.j* t, Platform.Symphony.Soam.ManagedSessionCallbackProxy** p) {
-        *(int*) t = ((int) p);
+        *(nint*) t = ((nint) p);
         return t;
     }
 
     public static unsafe soam.k* fw(soam.k* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -337,11 +397,11 @@ internal class Module {
     }
 
     public static unsafe soam.IObjectUnknown* fz(soam.k* p) {
-        return (soam.IObjectUnknown*) (*(int*) p);
+        return (soam.IObjectUnknown*) (*(nint*) p);
     }
 
     public static unsafe soam.i* ga(soam.i* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -355,11 +415,11 @@ internal class Module {
     }
 
     public static unsafe soam.ISession3* gd(soam.i* p) {
-        return (soam.ISession3*) (*(int*) p);
+        return (soam.ISession3*) (*(nint*) p);
     }
 
     public static unsafe soam.m* ge(soam.m* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -373,13 +433,13 @@ internal class Module {
     }
 
     public static unsafe soam.IOutputStream* gh(soam.m* p) {
-        return (soam.IOutputStream*) (*(int*) p);
+        return (soam.IOutputStream*) (*(nint*) p);
     }
 
     public static unsafe sbyte* gk(std.b* p) {
         nint buffer;
         if (16u <= ((uint) (*(int*) ((nint) p + 24)))) {
-            buffer = *(int*) ((nint) p + 4);
+            buffer = *(nint*) ((nint) p + 4);
         } else {
             buffer = (nint) p + 4;
         }
@@ -401,7 +461,7 @@ internal class Module {
     public static unsafe sbyte* nj(std.b* p) {
         nint buffer;
         if (16u <= ((uint) (*(int*) ((nint) p + 24)))) {
-            buffer = *(int*) ((nint) p + 4);
+            buffer = *(nint*) ((nint) p + 4);
         } else {
             buffer = (nint) p + 4;
         }
@@ -425,19 +485,19 @@ internal class Module {
     }
 
     public static unsafe void gw(soam.g* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe void gz(soam.k* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe void hb(soam.i* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe void hd(soam.m* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe sbyte* hf(uint _Count, sbyte* hint) {
@@ -459,7 +519,7 @@ internal class Module {
         sbyte* param8,
         sbyte* param9,
         sbyte* param10) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         soamCreateI18NMessage(
             ((int) I18NCode),
             defMsg,
@@ -479,20 +539,20 @@ internal class Module {
     }
 
     public static unsafe void hh(Platform.Symphony.Soam.AutoI18NMessage* p) {
-        if (((int) ((int) 0)) != *(int*) p) {
+        if (((nint) 0) != *(nint*) p) {
             soamDestroyI18NMessage((sbyte**) p);
-            *(int*) p = ((int) ((int) 0));
+            *(nint*) p = ((nint) 0);
         }
     }
 
     public static unsafe void hi(Platform.Symphony.Soam.AutoI18NMessage* p) {
-        global::System.IntPtr i18nText = new global::System.IntPtr(*(int*) p);
+        global::System.IntPtr i18nText = new global::System.IntPtr(*(nint*) p);
         throw new global::System.InvalidOperationException(global::System.Runtime.InteropServices.Marshal.PtrToStringAnsi(
             i18nText));
     }
 
     public static unsafe soam.u* hj(soam.u* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -506,24 +566,24 @@ internal class Module {
     }
 
     public static unsafe soam.ITaskOutputHandle* hm(soam.u* p) {
-        return (soam.ITaskOutputHandle*) (*(int*) p);
+        return (soam.ITaskOutputHandle*) (*(nint*) p);
     }
 
     public static unsafe void hn(soam.u* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe sbyte* hp(Platform.Symphony.Soam.AutoI18NMessage* p) {
-        return (sbyte*) (*(int*) p);
+        return (sbyte*) (*(nint*) p);
     }
 
     public static unsafe void hq(Platform.Symphony.Soam.AutoI18NMessage* p) {
-        global::System.IntPtr i18nText = new global::System.IntPtr(*(int*) p);
+        global::System.IntPtr i18nText = new global::System.IntPtr(*(nint*) p);
         throw new Platform.Symphony.Soam.SoamException(global::System.Runtime.InteropServices.Marshal.PtrToStringAnsi(i18nText));
     }
 
     public static unsafe soam.y* hs(soam.y* t, sbyte** p) {
-        *(int*) t = ((int) p);
+        *(nint*) t = ((nint) p);
         return t;
     }
 
@@ -608,7 +668,7 @@ internal class Module {
 
     public static unsafe void jj(std.b* p) {
         if (16u <= ((uint) (*(int*) ((nint) p + 24)))) {
-            delete((void*) (*(int*) ((nint) p + 4)));
+            delete((void*) (*(nint*) ((nint) p + 4)));
         }
         *(int*) ((nint) p + 24) = 15;
         *(int*) ((nint) p + 20) = 0;
@@ -616,8 +676,8 @@ internal class Module {
     }
 
     public static unsafe soam.IException* jk(soam.g* p) {
-        int exception = *(int*) p;
-        *(int*) p = ((int) ((int) 0));
+        nint exception = *(nint*) p;
+        *(nint*) p = ((nint) 0);
         return (soam.IException*) exception;
     }
 
@@ -650,7 +710,7 @@ internal class Module {
     }
 
     public static unsafe soam.an* jp(soam.an* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -664,11 +724,11 @@ internal class Module {
     }
 
     public static unsafe soam.IServiceContext2* js(soam.an* p) {
-        return (soam.IServiceContext2*) (*(int*) p);
+        return (soam.IServiceContext2*) (*(nint*) p);
     }
 
     public static unsafe soam.ao* jt(soam.ao* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -682,11 +742,11 @@ internal class Module {
     }
 
     public static unsafe soam.ISessionContext* jw(soam.ao* p) {
-        return (soam.ISessionContext*) (*(int*) p);
+        return (soam.ISessionContext*) (*(nint*) p);
     }
 
     public static unsafe soam.ap* jx(soam.ap* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -700,11 +760,11 @@ internal class Module {
     }
 
     public static unsafe soam.ITaskContext* ka(soam.ap* p) {
-        return (soam.ITaskContext*) (*(int*) p);
+        return (soam.ITaskContext*) (*(nint*) p);
     }
 
     public static unsafe soam.aq* kb(soam.aq* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -718,23 +778,23 @@ internal class Module {
     }
 
     public static unsafe soam.IServiceDriver2* ke(soam.aq* p) {
-        return (soam.IServiceDriver2*) (*(int*) p);
+        return (soam.IServiceDriver2*) (*(nint*) p);
     }
 
     public static unsafe void kg(soam.an* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe void ki(soam.ao* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe void kk(soam.ap* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe void kn(soam.aq* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe ax* lg(ax* p) {
@@ -766,20 +826,20 @@ internal class Module {
     }
 
     public static unsafe AutoDeleteObject* ll(AutoDeleteObject* t, void* p) {
-        *(int*) t = ((int) p);
+        *(nint*) t = ((nint) p);
         return t;
     }
 
     public static unsafe void lm(AutoDeleteObject* p) {
-        uint target = ((uint) (*(int*) p));
-        if (((uint) 0u) != target) {
+        nint target = *(nint*) p;
+        if (((nint) 0) != target) {
             delete((void*) target);
         }
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe soam.ba* ln(soam.ba* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -793,11 +853,11 @@ internal class Module {
     }
 
     public static unsafe soam.ITaskInputHandle2* lq(soam.ba* p) {
-        return (soam.ITaskInputHandle2*) (*(int*) p);
+        return (soam.ITaskInputHandle2*) (*(nint*) p);
     }
 
     public static unsafe soam.bb* lr(soam.bb* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -811,19 +871,19 @@ internal class Module {
     }
 
     public static unsafe soam.IEnumItems* lu(soam.bb* p) {
-        return (soam.IEnumItems*) (*(int*) p);
+        return (soam.IEnumItems*) (*(nint*) p);
     }
 
     public static unsafe void lv(soam.ba* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe void lx(soam.bb* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe soam.bc* lz(soam.bc* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -837,15 +897,15 @@ internal class Module {
     }
 
     public static unsafe soam.IInputStream* mc(soam.bc* p) {
-        return (soam.IInputStream*) (*(int*) p);
+        return (soam.IInputStream*) (*(nint*) p);
     }
 
     public static unsafe void md(soam.bc* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe soam.be* mf(soam.be* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -859,20 +919,20 @@ internal class Module {
     }
 
     public static unsafe soam.INamedAttributes* mi(soam.be* p) {
-        return (soam.INamedAttributes*) (*(int*) p);
+        return (soam.INamedAttributes*) (*(nint*) p);
     }
 
     public static unsafe void mj(soam.be* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
     }
 
     public static unsafe soam.bg* ml(soam.bg* t, Platform.Symphony.Soam.ManagedConnSecurityCbProxy** p) {
-        *(int*) t = ((int) p);
+        *(nint*) t = ((nint) p);
         return t;
     }
 
     public static unsafe soam.bf* mn(soam.bf* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
         return p;
     }
 
@@ -886,10 +946,148 @@ internal class Module {
     }
 
     public static unsafe soam.IConnection3* mq(soam.bf* p) {
-        return (soam.IConnection3*) (*(int*) p);
+        return (soam.IConnection3*) (*(nint*) p);
     }
 
     public static unsafe void mr(soam.bf* p) {
-        *(int*) p = ((int) ((int) 0));
+        *(nint*) p = ((nint) 0);
+    }
+
+    public static unsafe std.b* gi(std.b* p, std.b* _Right, uint _Roff, uint _Count) {
+        uint size = go(_Right) - _Roff;
+        if (size < _Count) {
+            _Count = size;
+        }
+        return gi(p, gk(_Right) + _Roff, _Count);
+    }
+
+    public static unsafe std.b* gi(std.b* p, sbyte* _Ptr, uint _Count) {
+        if (((uint) (*(int*) ((nint) p + 24))) < _Count) {
+            sbyte* buffer = gu((std.n*) p, _Count + 1u);
+            ff(buffer, _Ptr, _Count);
+            jj(p);
+            *(nint*) ((nint) p + 4) = (nint) buffer;
+            *(int*) ((nint) p + 24) = (int) _Count;
+        } else {
+            ff(gk(p), _Ptr, _Count);
+        }
+        *(int*) ((nint) p + 20) = (int) _Count;
+        sbyte terminator = 0;
+        fd(gk(p) + _Count, &terminator);
+        return p;
+    }
+
+    public static unsafe int queryInterface(soam.IObjectUnknown* p, sbyte* iid, void** result) {
+        return ((delegate* unmanaged[Cdecl]<soam.IObjectUnknown*, sbyte*, void**, int>) (*(void***) p)[0])(p, iid, result);
+    }
+
+    public static unsafe int release(void* p) {
+        return ((delegate* unmanaged[Cdecl]<void*, int>) (*(void***) p)[2])(p);
+    }
+
+    public static unsafe void** vtable(global::System.Delegate[] entries) {
+        void** table = (void**) @new((uint) (entries.Length * sizeof(void*)));
+        for (int i = 0; i < entries.Length; i++) {
+            table[i] = (void*) global::System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(entries[i]);
+        }
+        return table;
+    }
+
+    public static unsafe void gx(soam.g* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        gw(p);
+    }
+
+    public static unsafe void ha(soam.k* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        gz(p);
+    }
+
+    public static unsafe void hc(soam.i* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        hb(p);
+    }
+
+    public static unsafe void he(soam.m* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        hd(p);
+    }
+
+    public static unsafe void ho(soam.u* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        hn(p);
+    }
+
+    public static unsafe void kh(soam.an* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        kg(p);
+    }
+
+    public static unsafe void kj(soam.ao* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        ki(p);
+    }
+
+    public static unsafe void kl(soam.ap* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        kk(p);
+    }
+
+    public static unsafe void ko(soam.aq* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        kn(p);
+    }
+
+    public static unsafe void lw(soam.ba* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        lv(p);
+    }
+
+    public static unsafe void ly(soam.bb* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        lx(p);
+    }
+
+    public static unsafe void me(soam.bc* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        md(p);
+    }
+
+    public static unsafe void mk(soam.be* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        mj(p);
+    }
+
+    public static unsafe void ms(soam.bf* p) {
+        if (((nint) 0) != *(nint*) p) {
+            release(*(void**) p);
+        }
+        mr(p);
     }
 }

@@ -140,7 +140,7 @@ namespace Platform.Symphony
                 return this;
             }
         }
-        public sealed class SessionCallback
+        public sealed partial class SessionCallback
         {
             public delegate void ExceptionHandler(SoamException exception);
             public delegate void ResponseHandler(TaskOutputHandle output);
@@ -418,7 +418,7 @@ namespace Platform.Symphony
             SubmitPending = 2,
             SubmitStateUnknown = 1,
         }
-        public sealed class ServiceContext
+        public sealed partial class ServiceContext
         {
             private string m_cachedServiceName;
             private unsafe soam.IServiceContext2* m_serviceContext;
@@ -428,20 +428,20 @@ namespace Platform.Symphony
             private string m_cachedLogDirectorty;
             private unsafe _RTL_CRITICAL_SECTION* m_criticalSection;
         }
-        public sealed class SessionContext
+        public sealed partial class SessionContext
         {
             private unsafe soam.ISessionContext* m_sessionContext;
             private string m_cachedID;
             private unsafe _RTL_CRITICAL_SECTION* m_criticalSection;
         }
-        public sealed class TaskContext
+        public sealed partial class TaskContext
         {
             private unsafe soam.ITaskContext* m_taskContext;
             private string m_cachedSessionID;
             private string m_cachedTaskID;
             private unsafe _RTL_CRITICAL_SECTION* m_criticalSection;
         }
-        public abstract class ServiceContainer
+        public abstract partial class ServiceContainer
         {
             public abstract void OnInvoke(TaskContext taskContext);
             public ServiceContainer()
