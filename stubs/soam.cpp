@@ -88,7 +88,7 @@ extern "C" void soamDelete(void* p) __asm__("delete");
 void* soamNew(unsigned size) { return calloc(1, size); }
 void soamDelete(void* p) { free(p); }
 
-// A critical section here is a pointer to a recursive mutex, which fits the 24 bytes the classes allocate.
+// A critical section here is a pointer to a recursive mutex, which fits the 40 bytes the classes allocate.
 extern "C" void InitializeCriticalSection(void* section) { *(std::recursive_mutex**)section = new std::recursive_mutex; }
 extern "C" void EnterCriticalSection(void* section) { (*(std::recursive_mutex**)section)->lock(); }
 extern "C" void LeaveCriticalSection(void* section) { (*(std::recursive_mutex**)section)->unlock(); }
