@@ -325,118 +325,118 @@ internal class NativeMethods {
     public static extern unsafe sbyte* ng();
 
 
-    public static unsafe void fd(sbyte* _Left, sbyte* _Right) {
+    public static unsafe void assign(sbyte* _Left, sbyte* _Right) {
         *_Left = *_Right;
     }
 
-    public static unsafe sbyte* ff(sbyte* _First1, sbyte* _First2, uint _Count) {
+    public static unsafe sbyte* copy(sbyte* _First1, sbyte* _First2, uint _Count) {
         return (sbyte*) memmove(_First1, _First2, _Count);
     }
 
-    public static unsafe std.a* fg(std.a* p, std.a* other) {
+    public static unsafe std.a* construct(std.a* p, std.a* other) {
         return p;
     }
 
-    public static unsafe AutoFreeIntPtrGlobal* fh(AutoFreeIntPtrGlobal* t, void* p) {
+    public static unsafe AutoFreeIntPtrGlobal* construct(AutoFreeIntPtrGlobal* t, void* p) {
         *(nint*) t = ((nint) p);
         return t;
     }
 
-    public static unsafe void fi(AutoFreeIntPtrGlobal* p) {
+    public static unsafe void destruct(AutoFreeIntPtrGlobal* p) {
         global::System.IntPtr ptr = new global::System.IntPtr(*(nint*) p);
         global::System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
     }
 
-    public static unsafe std.b* fo(std.b* p, std.b* _Right) {
+    public static unsafe std.basic_string* construct(std.basic_string* p, std.basic_string* _Right) {
         *(int*) ((nint) p + 24) = 15;
         *(int*) ((nint) p + 20) = 0;
         *(sbyte*) ((nint) p + 4) = ((sbyte) 0);
-        gi(p, _Right, ((uint) 0), uint.MaxValue);
+        assign(p, _Right, ((uint) 0), uint.MaxValue);
         return p;
     }
 
-    public static unsafe soam.g* fp(soam.g* p) {
+    public static unsafe soam.IExceptionPtr* construct(soam.IExceptionPtr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void fq(soam.g* p) {
-        gx(p);
+    public static unsafe void destruct(soam.IExceptionPtr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.IException** fr(soam.g* p) {
-        gx(p);
+    public static unsafe soam.IException** releaseAndGetAddressOf(soam.IExceptionPtr* p) {
+        reset(p);
         return (soam.IException**) p;
     }
 
-    public static unsafe soam.IException* fs(soam.g* p) {
+    public static unsafe soam.IException* get(soam.IExceptionPtr* p) {
         return (soam.IException*) (*(nint*) p);
     }
 
-    public static unsafe soam.IException* ft(soam.g* p) {
+    public static unsafe soam.IException* arrow(soam.IExceptionPtr* p) {
         return (soam.IException*) (*(nint*) p);
     }
 
-    public static unsafe soam.j* fu(soam.j* t, Platform.Symphony.Soam.ManagedSessionCallbackProxy** p) {
+    public static unsafe soam.j* construct(soam.j* t, Platform.Symphony.Soam.ManagedSessionCallbackProxy** p) {
         *(nint*) t = ((nint) p);
         return t;
     }
 
-    public static unsafe soam.k* fw(soam.k* p) {
+    public static unsafe soam.IObjectUnknownPtr* construct(soam.IObjectUnknownPtr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void fx(soam.k* p) {
-        ha(p);
+    public static unsafe void destruct(soam.IObjectUnknownPtr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.IObjectUnknown** fy(soam.k* p) {
-        ha(p);
+    public static unsafe soam.IObjectUnknown** releaseAndGetAddressOf(soam.IObjectUnknownPtr* p) {
+        reset(p);
         return (soam.IObjectUnknown**) p;
     }
 
-    public static unsafe soam.IObjectUnknown* fz(soam.k* p) {
+    public static unsafe soam.IObjectUnknown* get(soam.IObjectUnknownPtr* p) {
         return (soam.IObjectUnknown*) (*(nint*) p);
     }
 
-    public static unsafe soam.i* ga(soam.i* p) {
+    public static unsafe soam.ISession3Ptr* construct(soam.ISession3Ptr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void gb(soam.i* p) {
-        hc(p);
+    public static unsafe void destruct(soam.ISession3Ptr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.ISession3** gc(soam.i* p) {
-        hc(p);
+    public static unsafe soam.ISession3** releaseAndGetAddressOf(soam.ISession3Ptr* p) {
+        reset(p);
         return (soam.ISession3**) p;
     }
 
-    public static unsafe soam.ISession3* gd(soam.i* p) {
+    public static unsafe soam.ISession3* get(soam.ISession3Ptr* p) {
         return (soam.ISession3*) (*(nint*) p);
     }
 
-    public static unsafe soam.m* ge(soam.m* p) {
+    public static unsafe soam.IOutputStreamPtr* construct(soam.IOutputStreamPtr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void gf(soam.m* p) {
-        he(p);
+    public static unsafe void destruct(soam.IOutputStreamPtr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.IOutputStream** gg(soam.m* p) {
-        he(p);
+    public static unsafe soam.IOutputStream** releaseAndGetAddressOf(soam.IOutputStreamPtr* p) {
+        reset(p);
         return (soam.IOutputStream**) p;
     }
 
-    public static unsafe soam.IOutputStream* gh(soam.m* p) {
+    public static unsafe soam.IOutputStream* get(soam.IOutputStreamPtr* p) {
         return (soam.IOutputStream*) (*(nint*) p);
     }
 
-    public static unsafe sbyte* gk(std.b* p) {
+    public static unsafe sbyte* data(std.basic_string* p) {
         nint buffer;
         if (16u <= ((uint) (*(int*) ((nint) p + 24)))) {
             buffer = *(nint*) ((nint) p + 4);
@@ -446,19 +446,19 @@ internal class NativeMethods {
         return (sbyte*) buffer;
     }
 
-    public static unsafe std.o* gl(std.o* p, std.n* _Al) {
+    public static unsafe std.o* construct(std.o* p, std.allocator* _Al) {
         return p;
     }
 
-    public static unsafe std.n* gm(std.n* p, std.n* other) {
+    public static unsafe std.allocator* construct(std.allocator* p, std.allocator* other) {
         return p;
     }
 
-    public static unsafe uint go(std.b* p) {
+    public static unsafe uint size(std.basic_string* p) {
         return ((uint) (*(int*) ((nint) p + 20)));
     }
 
-    public static unsafe sbyte* nj(std.b* p) {
+    public static unsafe sbyte* c_str(std.basic_string* p) {
         nint buffer;
         if (16u <= ((uint) (*(int*) ((nint) p + 24)))) {
             buffer = *(nint*) ((nint) p + 4);
@@ -468,43 +468,43 @@ internal class NativeMethods {
         return (sbyte*) buffer;
     }
 
-    public static unsafe void gr(std.n* p, sbyte* _Ptr, uint count) {
+    public static unsafe void deallocate(std.allocator* p, sbyte* _Ptr, uint count) {
         delete(_Ptr);
     }
 
-    public static unsafe uint gs(std.b* p) {
+    public static unsafe uint max_size(std.basic_string* p) {
         return ((uint) 4294967294u);
     }
 
-    public static unsafe sbyte* gu(std.n* p, uint _Count) {
+    public static unsafe sbyte* allocate(std.allocator* p, uint _Count) {
         return (sbyte*) @new(_Count);
     }
 
-    public static unsafe uint gv(std.n* p) {
+    public static unsafe uint max_size(std.allocator* p) {
         return uint.MaxValue;
     }
 
-    public static unsafe void gw(soam.g* p) {
+    public static unsafe void setNull(soam.IExceptionPtr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe void gz(soam.k* p) {
+    public static unsafe void setNull(soam.IObjectUnknownPtr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe void hb(soam.i* p) {
+    public static unsafe void setNull(soam.ISession3Ptr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe void hd(soam.m* p) {
+    public static unsafe void setNull(soam.IOutputStreamPtr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe sbyte* hf(uint _Count, sbyte* hint) {
+    public static unsafe sbyte* allocate(uint _Count, sbyte* hint) {
         return (sbyte*) @new(_Count);
     }
 
-    public static unsafe Platform.Symphony.Soam.AutoI18NMessage* hg(
+    public static unsafe Platform.Symphony.Soam.AutoI18NMessage* construct(
         Platform.Symphony.Soam.AutoI18NMessage* p,
         uint I18NCode,
         sbyte* defMsg,
@@ -538,56 +538,56 @@ internal class NativeMethods {
         return p;
     }
 
-    public static unsafe void hh(Platform.Symphony.Soam.AutoI18NMessage* p) {
+    public static unsafe void destruct(Platform.Symphony.Soam.AutoI18NMessage* p) {
         if (((nint) 0) != *(nint*) p) {
             soamDestroyI18NMessage((sbyte**) p);
             *(nint*) p = ((nint) 0);
         }
     }
 
-    public static unsafe void hi(Platform.Symphony.Soam.AutoI18NMessage* p) {
+    public static unsafe void throwInvalidOperationException(Platform.Symphony.Soam.AutoI18NMessage* p) {
         global::System.IntPtr i18nText = new global::System.IntPtr(*(nint*) p);
         throw new global::System.InvalidOperationException(global::System.Runtime.InteropServices.Marshal.PtrToStringAnsi(
             i18nText));
     }
 
-    public static unsafe soam.u* hj(soam.u* p) {
+    public static unsafe soam.ITaskOutputHandlePtr* construct(soam.ITaskOutputHandlePtr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void hk(soam.u* p) {
-        ho(p);
+    public static unsafe void destruct(soam.ITaskOutputHandlePtr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.ITaskOutputHandle** hl(soam.u* p) {
-        ho(p);
+    public static unsafe soam.ITaskOutputHandle** releaseAndGetAddressOf(soam.ITaskOutputHandlePtr* p) {
+        reset(p);
         return (soam.ITaskOutputHandle**) p;
     }
 
-    public static unsafe soam.ITaskOutputHandle* hm(soam.u* p) {
+    public static unsafe soam.ITaskOutputHandle* get(soam.ITaskOutputHandlePtr* p) {
         return (soam.ITaskOutputHandle*) (*(nint*) p);
     }
 
-    public static unsafe void hn(soam.u* p) {
+    public static unsafe void setNull(soam.ITaskOutputHandlePtr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe sbyte* hp(Platform.Symphony.Soam.AutoI18NMessage* p) {
+    public static unsafe sbyte* get(Platform.Symphony.Soam.AutoI18NMessage* p) {
         return (sbyte*) (*(nint*) p);
     }
 
-    public static unsafe void hq(Platform.Symphony.Soam.AutoI18NMessage* p) {
+    public static unsafe void throwSoamException(Platform.Symphony.Soam.AutoI18NMessage* p) {
         global::System.IntPtr i18nText = new global::System.IntPtr(*(nint*) p);
         throw new Platform.Symphony.Soam.SoamException(global::System.Runtime.InteropServices.Marshal.PtrToStringAnsi(i18nText));
     }
 
-    public static unsafe soam.y* hs(soam.y* t, sbyte** p) {
+    public static unsafe soam.y* construct(soam.y* t, sbyte** p) {
         *(nint*) t = ((nint) p);
         return t;
     }
 
-    public static unsafe af* id(af* p) {
+    public static unsafe ConnectionSecurityCallbackRoot* construct(ConnectionSecurityCallbackRoot* p) {
         global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(
             (object) null);
         global::System.IntPtr intptr = (global::System.IntPtr) gch;
@@ -595,78 +595,78 @@ internal class NativeMethods {
         return p;
     }
 
-    public static unsafe void ie(af* p) {
+    public static unsafe void destruct(ConnectionSecurityCallbackRoot* p) {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
         *(int*) p = ((int) ((int) 0));
     }
 
-    public static unsafe af* ig(af* p, Platform.Symphony.Soam.ConnectionSecurityCallback t) {
+    public static unsafe ConnectionSecurityCallbackRoot* assign(ConnectionSecurityCallbackRoot* p, Platform.Symphony.Soam.ConnectionSecurityCallback t) {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Target = t;
         return p;
     }
 
-    public static unsafe Platform.Symphony.Soam.ConnectionSecurityCallback ih(af* p) {
+    public static unsafe Platform.Symphony.Soam.ConnectionSecurityCallback get(ConnectionSecurityCallbackRoot* p) {
         global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         return (Platform.Symphony.Soam.ConnectionSecurityCallback) (x.Target);
     }
 
-    public static unsafe ae* ii(ae* p, string t) {
+    public static unsafe StringRoot* construct(StringRoot* p, string t) {
         global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(t);
         global::System.IntPtr intptr = (global::System.IntPtr) gch;
         *(int*) p = ((int) intptr.ToInt32());
         return p;
     }
 
-    public static unsafe void ij(ae* p) {
+    public static unsafe void destruct(StringRoot* p) {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
         *(int*) p = ((int) ((int) 0));
     }
 
-    public static unsafe string ik(ae* p) {
+    public static unsafe string get(StringRoot* p) {
         global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         return (string) (x.Target);
     }
 
-    public static unsafe string il(ae* p) {
+    public static unsafe string arrow(StringRoot* p) {
         global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         return (string) (x.Target);
     }
 
-    public static unsafe int iq(Platform.Symphony.Soam.ManagedServiceContainerProxy* p) {
+    public static unsafe int addRef(Platform.Symphony.Soam.ManagedServiceContainerProxy* p) {
         return 0;
     }
 
-    public static unsafe int ir(Platform.Symphony.Soam.ManagedServiceContainerProxy* p) {
+    public static unsafe int release(Platform.Symphony.Soam.ManagedServiceContainerProxy* p) {
         return 0;
     }
 
-    public static unsafe int it(Platform.Symphony.Soam.ManagedServiceContainerProxy* p, sbyte* moduleUrl) {
+    public static unsafe int setModuleUrl(Platform.Symphony.Soam.ManagedServiceContainerProxy* p, sbyte* moduleUrl) {
         return 0;
     }
 
-    public static unsafe int iu(Platform.Symphony.Soam.ManagedServiceContainerProxy* p) {
+    public static unsafe int getVersion(Platform.Symphony.Soam.ManagedServiceContainerProxy* p) {
         return 0;
     }
 
-    public static unsafe std.b* fo(std.b* p, sbyte* _Ptr) {
+    public static unsafe std.basic_string* construct(std.basic_string* p, sbyte* _Ptr) {
         *(int*) ((nint) p + 24) = 15;
         *(int*) ((nint) p + 20) = 0;
         *(sbyte*) ((nint) p + 4) = ((sbyte) 0);
         uint length = strlen(_Ptr);
-        gi(p, _Ptr, length);
+        assign(p, _Ptr, length);
         return p;
     }
 
-    public static unsafe void jj(std.b* p) {
+    public static unsafe void tidy(std.basic_string* p) {
         if (16u <= ((uint) (*(int*) ((nint) p + 24)))) {
             delete((void*) (*(nint*) ((nint) p + 4)));
         }
@@ -675,13 +675,13 @@ internal class NativeMethods {
         *(sbyte*) ((nint) p + 4) = ((sbyte) 0);
     }
 
-    public static unsafe soam.IException* jk(soam.g* p) {
+    public static unsafe soam.IException* detach(soam.IExceptionPtr* p) {
         nint exception = *(nint*) p;
         *(nint*) p = ((nint) 0);
         return (soam.IException*) exception;
     }
 
-    public static unsafe at* jl(at* p) {
+    public static unsafe ServiceContainerRoot* construct(ServiceContainerRoot* p) {
         global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(
             (object) null);
         global::System.IntPtr intptr = (global::System.IntPtr) gch;
@@ -689,115 +689,115 @@ internal class NativeMethods {
         return p;
     }
 
-    public static unsafe void jm(at* p) {
+    public static unsafe void destruct(ServiceContainerRoot* p) {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
         *(int*) p = ((int) ((int) 0));
     }
 
-    public static unsafe at* jn(at* p, Platform.Symphony.Soam.ServiceContainer t) {
+    public static unsafe ServiceContainerRoot* assign(ServiceContainerRoot* p, Platform.Symphony.Soam.ServiceContainer t) {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Target = t;
         return p;
     }
 
-    public static unsafe Platform.Symphony.Soam.ServiceContainer jo(at* p) {
+    public static unsafe Platform.Symphony.Soam.ServiceContainer get(ServiceContainerRoot* p) {
         global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         return (Platform.Symphony.Soam.ServiceContainer) (x.Target);
     }
 
-    public static unsafe soam.an* jp(soam.an* p) {
+    public static unsafe soam.IServiceContext2Ptr* construct(soam.IServiceContext2Ptr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void jq(soam.an* p) {
-        kh(p);
+    public static unsafe void destruct(soam.IServiceContext2Ptr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.IServiceContext2** jr(soam.an* p) {
-        kh(p);
+    public static unsafe soam.IServiceContext2** releaseAndGetAddressOf(soam.IServiceContext2Ptr* p) {
+        reset(p);
         return (soam.IServiceContext2**) p;
     }
 
-    public static unsafe soam.IServiceContext2* js(soam.an* p) {
+    public static unsafe soam.IServiceContext2* get(soam.IServiceContext2Ptr* p) {
         return (soam.IServiceContext2*) (*(nint*) p);
     }
 
-    public static unsafe soam.ao* jt(soam.ao* p) {
+    public static unsafe soam.ISessionContextPtr* construct(soam.ISessionContextPtr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void ju(soam.ao* p) {
-        kj(p);
+    public static unsafe void destruct(soam.ISessionContextPtr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.ISessionContext** jv(soam.ao* p) {
-        kj(p);
+    public static unsafe soam.ISessionContext** releaseAndGetAddressOf(soam.ISessionContextPtr* p) {
+        reset(p);
         return (soam.ISessionContext**) p;
     }
 
-    public static unsafe soam.ISessionContext* jw(soam.ao* p) {
+    public static unsafe soam.ISessionContext* get(soam.ISessionContextPtr* p) {
         return (soam.ISessionContext*) (*(nint*) p);
     }
 
-    public static unsafe soam.ap* jx(soam.ap* p) {
+    public static unsafe soam.ITaskContextPtr* construct(soam.ITaskContextPtr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void jy(soam.ap* p) {
-        kl(p);
+    public static unsafe void destruct(soam.ITaskContextPtr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.ITaskContext** jz(soam.ap* p) {
-        kl(p);
+    public static unsafe soam.ITaskContext** releaseAndGetAddressOf(soam.ITaskContextPtr* p) {
+        reset(p);
         return (soam.ITaskContext**) p;
     }
 
-    public static unsafe soam.ITaskContext* ka(soam.ap* p) {
+    public static unsafe soam.ITaskContext* get(soam.ITaskContextPtr* p) {
         return (soam.ITaskContext*) (*(nint*) p);
     }
 
-    public static unsafe soam.aq* kb(soam.aq* p) {
+    public static unsafe soam.IServiceDriver2Ptr* construct(soam.IServiceDriver2Ptr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void kc(soam.aq* p) {
-        ko(p);
+    public static unsafe void destruct(soam.IServiceDriver2Ptr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.IServiceDriver2** kd(soam.aq* p) {
-        ko(p);
+    public static unsafe soam.IServiceDriver2** releaseAndGetAddressOf(soam.IServiceDriver2Ptr* p) {
+        reset(p);
         return (soam.IServiceDriver2**) p;
     }
 
-    public static unsafe soam.IServiceDriver2* ke(soam.aq* p) {
+    public static unsafe soam.IServiceDriver2* get(soam.IServiceDriver2Ptr* p) {
         return (soam.IServiceDriver2*) (*(nint*) p);
     }
 
-    public static unsafe void kg(soam.an* p) {
+    public static unsafe void setNull(soam.IServiceContext2Ptr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe void ki(soam.ao* p) {
+    public static unsafe void setNull(soam.ISessionContextPtr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe void kk(soam.ap* p) {
+    public static unsafe void setNull(soam.ITaskContextPtr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe void kn(soam.aq* p) {
+    public static unsafe void setNull(soam.IServiceDriver2Ptr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe ax* lg(ax* p) {
+    public static unsafe SessionCallbackRoot* construct(SessionCallbackRoot* p) {
         global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(
             (object) null);
         global::System.IntPtr intptr = (global::System.IntPtr) gch;
@@ -805,32 +805,32 @@ internal class NativeMethods {
         return p;
     }
 
-    public static unsafe void lh(ax* p) {
+    public static unsafe void destruct(SessionCallbackRoot* p) {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
         *(int*) p = ((int) ((int) 0));
     }
 
-    public static unsafe ax* li(ax* p, Platform.Symphony.Soam.SessionCallback t) {
+    public static unsafe SessionCallbackRoot* assign(SessionCallbackRoot* p, Platform.Symphony.Soam.SessionCallback t) {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Target = t;
         return p;
     }
 
-    public static unsafe Platform.Symphony.Soam.SessionCallback lj(ax* p) {
+    public static unsafe Platform.Symphony.Soam.SessionCallback get(SessionCallbackRoot* p) {
         global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         return (Platform.Symphony.Soam.SessionCallback) (x.Target);
     }
 
-    public static unsafe AutoDeleteObject* ll(AutoDeleteObject* t, void* p) {
+    public static unsafe AutoDeleteObject* construct(AutoDeleteObject* t, void* p) {
         *(nint*) t = ((nint) p);
         return t;
     }
 
-    public static unsafe void lm(AutoDeleteObject* p) {
+    public static unsafe void destruct(AutoDeleteObject* p) {
         nint target = *(nint*) p;
         if (((nint) 0) != target) {
             delete((void*) target);
@@ -838,142 +838,142 @@ internal class NativeMethods {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe soam.ba* ln(soam.ba* p) {
+    public static unsafe soam.ITaskInputHandle2Ptr* construct(soam.ITaskInputHandle2Ptr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void lo(soam.ba* p) {
-        lw(p);
+    public static unsafe void destruct(soam.ITaskInputHandle2Ptr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.ITaskInputHandle2** lp(soam.ba* p) {
-        lw(p);
+    public static unsafe soam.ITaskInputHandle2** releaseAndGetAddressOf(soam.ITaskInputHandle2Ptr* p) {
+        reset(p);
         return (soam.ITaskInputHandle2**) p;
     }
 
-    public static unsafe soam.ITaskInputHandle2* lq(soam.ba* p) {
+    public static unsafe soam.ITaskInputHandle2* get(soam.ITaskInputHandle2Ptr* p) {
         return (soam.ITaskInputHandle2*) (*(nint*) p);
     }
 
-    public static unsafe soam.bb* lr(soam.bb* p) {
+    public static unsafe soam.IEnumItemsPtr* construct(soam.IEnumItemsPtr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void ls(soam.bb* p) {
-        ly(p);
+    public static unsafe void destruct(soam.IEnumItemsPtr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.IEnumItems** lt(soam.bb* p) {
-        ly(p);
+    public static unsafe soam.IEnumItems** releaseAndGetAddressOf(soam.IEnumItemsPtr* p) {
+        reset(p);
         return (soam.IEnumItems**) p;
     }
 
-    public static unsafe soam.IEnumItems* lu(soam.bb* p) {
+    public static unsafe soam.IEnumItems* get(soam.IEnumItemsPtr* p) {
         return (soam.IEnumItems*) (*(nint*) p);
     }
 
-    public static unsafe void lv(soam.ba* p) {
+    public static unsafe void setNull(soam.ITaskInputHandle2Ptr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe void lx(soam.bb* p) {
+    public static unsafe void setNull(soam.IEnumItemsPtr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe soam.bc* lz(soam.bc* p) {
+    public static unsafe soam.IInputStreamPtr* construct(soam.IInputStreamPtr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void ma(soam.bc* p) {
-        me(p);
+    public static unsafe void destruct(soam.IInputStreamPtr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.IInputStream** mb(soam.bc* p) {
-        me(p);
+    public static unsafe soam.IInputStream** releaseAndGetAddressOf(soam.IInputStreamPtr* p) {
+        reset(p);
         return (soam.IInputStream**) p;
     }
 
-    public static unsafe soam.IInputStream* mc(soam.bc* p) {
+    public static unsafe soam.IInputStream* get(soam.IInputStreamPtr* p) {
         return (soam.IInputStream*) (*(nint*) p);
     }
 
-    public static unsafe void md(soam.bc* p) {
+    public static unsafe void setNull(soam.IInputStreamPtr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe soam.be* mf(soam.be* p) {
+    public static unsafe soam.INamedAttributesPtr* construct(soam.INamedAttributesPtr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void mg(soam.be* p) {
-        mk(p);
+    public static unsafe void destruct(soam.INamedAttributesPtr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.INamedAttributes** mh(soam.be* p) {
-        mk(p);
+    public static unsafe soam.INamedAttributes** releaseAndGetAddressOf(soam.INamedAttributesPtr* p) {
+        reset(p);
         return (soam.INamedAttributes**) p;
     }
 
-    public static unsafe soam.INamedAttributes* mi(soam.be* p) {
+    public static unsafe soam.INamedAttributes* get(soam.INamedAttributesPtr* p) {
         return (soam.INamedAttributes*) (*(nint*) p);
     }
 
-    public static unsafe void mj(soam.be* p) {
+    public static unsafe void setNull(soam.INamedAttributesPtr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe soam.bg* ml(soam.bg* t, Platform.Symphony.Soam.ManagedConnSecurityCbProxy** p) {
+    public static unsafe soam.bg* construct(soam.bg* t, Platform.Symphony.Soam.ManagedConnSecurityCbProxy** p) {
         *(nint*) t = ((nint) p);
         return t;
     }
 
-    public static unsafe soam.bf* mn(soam.bf* p) {
+    public static unsafe soam.IConnection3Ptr* construct(soam.IConnection3Ptr* p) {
         *(nint*) p = ((nint) 0);
         return p;
     }
 
-    public static unsafe void mo(soam.bf* p) {
-        ms(p);
+    public static unsafe void destruct(soam.IConnection3Ptr* p) {
+        reset(p);
     }
 
-    public static unsafe soam.IConnection3** mp(soam.bf* p) {
-        ms(p);
+    public static unsafe soam.IConnection3** releaseAndGetAddressOf(soam.IConnection3Ptr* p) {
+        reset(p);
         return (soam.IConnection3**) p;
     }
 
-    public static unsafe soam.IConnection3* mq(soam.bf* p) {
+    public static unsafe soam.IConnection3* get(soam.IConnection3Ptr* p) {
         return (soam.IConnection3*) (*(nint*) p);
     }
 
-    public static unsafe void mr(soam.bf* p) {
+    public static unsafe void setNull(soam.IConnection3Ptr* p) {
         *(nint*) p = ((nint) 0);
     }
 
-    public static unsafe std.b* gi(std.b* p, std.b* _Right, uint _Roff, uint _Count) {
-        uint size = go(_Right) - _Roff;
-        if (size < _Count) {
-            _Count = size;
+    public static unsafe std.basic_string* assign(std.basic_string* p, std.basic_string* _Right, uint _Roff, uint _Count) {
+        uint length = size(_Right) - _Roff;
+        if (length < _Count) {
+            _Count = length;
         }
-        return gi(p, gk(_Right) + _Roff, _Count);
+        return assign(p, data(_Right) + _Roff, _Count);
     }
 
-    public static unsafe std.b* gi(std.b* p, sbyte* _Ptr, uint _Count) {
+    public static unsafe std.basic_string* assign(std.basic_string* p, sbyte* _Ptr, uint _Count) {
         if (((uint) (*(int*) ((nint) p + 24))) < _Count) {
-            sbyte* buffer = gu((std.n*) p, _Count + 1u);
-            ff(buffer, _Ptr, _Count);
-            jj(p);
+            sbyte* buffer = allocate((std.allocator*) p, _Count + 1u);
+            copy(buffer, _Ptr, _Count);
+            tidy(p);
             *(nint*) ((nint) p + 4) = (nint) buffer;
             *(int*) ((nint) p + 24) = (int) _Count;
         } else {
-            ff(gk(p), _Ptr, _Count);
+            copy(data(p), _Ptr, _Count);
         }
         *(int*) ((nint) p + 20) = (int) _Count;
         sbyte terminator = 0;
-        fd(gk(p) + _Count, &terminator);
+        assign(data(p) + _Count, &terminator);
         return p;
     }
 
@@ -993,101 +993,101 @@ internal class NativeMethods {
         return table;
     }
 
-    public static unsafe void gx(soam.g* p) {
+    public static unsafe void reset(soam.IExceptionPtr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        gw(p);
+        setNull(p);
     }
 
-    public static unsafe void ha(soam.k* p) {
+    public static unsafe void reset(soam.IObjectUnknownPtr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        gz(p);
+        setNull(p);
     }
 
-    public static unsafe void hc(soam.i* p) {
+    public static unsafe void reset(soam.ISession3Ptr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        hb(p);
+        setNull(p);
     }
 
-    public static unsafe void he(soam.m* p) {
+    public static unsafe void reset(soam.IOutputStreamPtr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        hd(p);
+        setNull(p);
     }
 
-    public static unsafe void ho(soam.u* p) {
+    public static unsafe void reset(soam.ITaskOutputHandlePtr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        hn(p);
+        setNull(p);
     }
 
-    public static unsafe void kh(soam.an* p) {
+    public static unsafe void reset(soam.IServiceContext2Ptr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        kg(p);
+        setNull(p);
     }
 
-    public static unsafe void kj(soam.ao* p) {
+    public static unsafe void reset(soam.ISessionContextPtr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        ki(p);
+        setNull(p);
     }
 
-    public static unsafe void kl(soam.ap* p) {
+    public static unsafe void reset(soam.ITaskContextPtr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        kk(p);
+        setNull(p);
     }
 
-    public static unsafe void ko(soam.aq* p) {
+    public static unsafe void reset(soam.IServiceDriver2Ptr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        kn(p);
+        setNull(p);
     }
 
-    public static unsafe void lw(soam.ba* p) {
+    public static unsafe void reset(soam.ITaskInputHandle2Ptr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        lv(p);
+        setNull(p);
     }
 
-    public static unsafe void ly(soam.bb* p) {
+    public static unsafe void reset(soam.IEnumItemsPtr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        lx(p);
+        setNull(p);
     }
 
-    public static unsafe void me(soam.bc* p) {
+    public static unsafe void reset(soam.IInputStreamPtr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        md(p);
+        setNull(p);
     }
 
-    public static unsafe void mk(soam.be* p) {
+    public static unsafe void reset(soam.INamedAttributesPtr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        mj(p);
+        setNull(p);
     }
 
-    public static unsafe void ms(soam.bf* p) {
+    public static unsafe void reset(soam.IConnection3Ptr* p) {
         if (((nint) 0) != *(nint*) p) {
             release(*(void**) p);
         }
-        mr(p);
+        setNull(p);
     }
 }

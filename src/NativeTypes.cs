@@ -16,19 +16,19 @@ internal struct AutoDeleteObject
 {
 }
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct ae
+internal struct StringRoot
 {
 }
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct af
+internal struct ConnectionSecurityCallbackRoot
 {
 }
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct at
+internal struct ServiceContainerRoot
 {
 }
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-internal struct ax
+internal struct SessionCallbackRoot
 {
 }
 namespace soam
@@ -79,59 +79,59 @@ namespace soam
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct g
+    internal struct IExceptionPtr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct i
+    internal struct ISession3Ptr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct k
+    internal struct IObjectUnknownPtr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct m
+    internal struct IOutputStreamPtr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct u
+    internal struct ITaskOutputHandlePtr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct an
+    internal struct IServiceContext2Ptr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct ao
+    internal struct ISessionContextPtr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct ap
+    internal struct ITaskContextPtr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct aq
+    internal struct IServiceDriver2Ptr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct ba
+    internal struct ITaskInputHandle2Ptr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct bb
+    internal struct IEnumItemsPtr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct bc
+    internal struct IInputStreamPtr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct be
+    internal struct INamedAttributesPtr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    internal struct bf
+    internal struct IConnection3Ptr
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
@@ -156,10 +156,10 @@ namespace std
     {
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 28)]
-    internal struct b
+    internal struct basic_string
     {
     }
-    internal struct n
+    internal struct allocator
     {
     }
     internal struct o

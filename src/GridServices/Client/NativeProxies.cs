@@ -20,14 +20,14 @@ namespace Platform.Symphony
                 }
                 ManagedConnSecurityCbProxy* p = (ManagedConnSecurityCbProxy*)NativeMethods.@new(16u);
                 *(void***) p = s_vtable;
-                NativeMethods.ig(NativeMethods.id((af*) ((nint) p + 8)), callback);
+                NativeMethods.assign(NativeMethods.construct((ConnectionSecurityCallbackRoot*) ((nint) p + 8)), callback);
                 return p;
             }
             internal static unsafe void Destroy(ManagedConnSecurityCbProxy* p)
             {
                 if (p != null)
                 {
-                    NativeMethods.ie((af*) ((nint) p + 8));
+                    NativeMethods.destruct((ConnectionSecurityCallbackRoot*) ((nint) p + 8));
                     NativeMethods.delete(p);
                 }
             }
@@ -35,7 +35,7 @@ namespace Platform.Symphony
             {
                 try
                 {
-                    return answer(NativeMethods.ih((af*) ((nint) p + 8)).OnGetUsername(), buffer);
+                    return answer(NativeMethods.get((ConnectionSecurityCallbackRoot*) ((nint) p + 8)).OnGetUsername(), buffer);
                 }
                 catch (System.Exception exception)
                 {
@@ -46,7 +46,7 @@ namespace Platform.Symphony
             {
                 try
                 {
-                    return answer(NativeMethods.ih((af*) ((nint) p + 8)).OnGetPassword(), buffer);
+                    return answer(NativeMethods.get((ConnectionSecurityCallbackRoot*) ((nint) p + 8)).OnGetPassword(), buffer);
                 }
                 catch (System.Exception exception)
                 {
@@ -63,20 +63,20 @@ namespace Platform.Symphony
                 }
                 System.IntPtr nativeText = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(text);
                 AutoFreeIntPtrGlobal holder;
-                NativeMethods.fh(&holder, (void*) nativeText);
+                NativeMethods.construct(&holder, (void*) nativeText);
                 try
                 {
                     uint size = NativeMethods.strlen((sbyte*) nativeText) + 1u;
                     int result = NativeMethods.soamAllocateSecurityBuffer(size, buffer);
                     if (result == 0)
                     {
-                        NativeMethods.ff((sbyte*) *buffer, (sbyte*) nativeText, size);
+                        NativeMethods.copy((sbyte*) *buffer, (sbyte*) nativeText, size);
                     }
                     return result;
                 }
                 finally
                 {
-                    NativeMethods.fi(&holder);
+                    NativeMethods.destruct(&holder);
                 }
             }
         }
@@ -95,14 +95,14 @@ namespace Platform.Symphony
                 }
                 ManagedSessionCallbackProxy* p = (ManagedSessionCallbackProxy*)NativeMethods.@new(16u);
                 *(void***) p = s_vtable;
-                NativeMethods.li(NativeMethods.lg((ax*) ((nint) p + 8)), callback);
+                NativeMethods.assign(NativeMethods.construct((SessionCallbackRoot*) ((nint) p + 8)), callback);
                 return p;
             }
             internal static unsafe void Destroy(ManagedSessionCallbackProxy* p)
             {
                 if (p != null)
                 {
-                    NativeMethods.lh((ax*) ((nint) p + 8));
+                    NativeMethods.destruct((SessionCallbackRoot*) ((nint) p + 8));
                     NativeMethods.delete(p);
                 }
             }
@@ -110,7 +110,7 @@ namespace Platform.Symphony
             {
                 try
                 {
-                    NativeMethods.lj((ax*) ((nint) p + 8)).Fire_OnResponse((soam.ITaskOutputHandle*) output);
+                    NativeMethods.get((SessionCallbackRoot*) ((nint) p + 8)).Fire_OnResponse((soam.ITaskOutputHandle*) output);
                     return 0;
                 }
                 catch (System.Exception exception)
@@ -122,7 +122,7 @@ namespace Platform.Symphony
             {
                 try
                 {
-                    NativeMethods.lj((ax*) ((nint) p + 8)).Fire_OnException((soam.IException*) exception);
+                    NativeMethods.get((SessionCallbackRoot*) ((nint) p + 8)).Fire_OnException((soam.IException*) exception);
                     return 0;
                 }
                 catch (System.Exception thrown)
@@ -143,8 +143,8 @@ namespace Platform.Symphony
             // The vtable of IVersionedServiceContainer2, in stubs/soam.h's order.
             private static readonly unsafe System.Delegate[] s_entries =
             {
-                new QueryEntry(QueryInterface), new Entry(NativeMethods.iq), new Entry(NativeMethods.ir),
-                new ArgumentEntry(NativeMethods.it), new Entry(NativeMethods.iu),
+                new QueryEntry(QueryInterface), new Entry(NativeMethods.addRef), new Entry(NativeMethods.release),
+                new ArgumentEntry(NativeMethods.setModuleUrl), new Entry(NativeMethods.getVersion),
                 new ArgumentEntry((p, context) => handle(p, container => container.OnCreateService(new ServiceContext((soam.IServiceContext2*) context)))),
                 new ArgumentEntry((p, context) => handle(p, container => container.OnSessionEnter(new SessionContext((soam.ISessionContext*) context)))),
                 new ArgumentEntry((p, context) => handle(p, container => container.OnInvoke(new TaskContext((soam.ITaskContext*) context)))),
@@ -157,12 +157,12 @@ namespace Platform.Symphony
             {
                 ManagedServiceContainerProxy* p = (ManagedServiceContainerProxy*)NativeMethods.@new(16u);
                 *(void***) p = s_vtable;
-                NativeMethods.jn(NativeMethods.jl((at*) ((nint) p + 8)), container);
+                NativeMethods.assign(NativeMethods.construct((ServiceContainerRoot*) ((nint) p + 8)), container);
                 return p;
             }
             internal static unsafe void Destroy(ManagedServiceContainerProxy* p)
             {
-                NativeMethods.jm((at*) ((nint) p + 8));
+                NativeMethods.destruct((ServiceContainerRoot*) ((nint) p + 8));
                 NativeMethods.delete(p);
             }
             private static unsafe int QueryInterface(ManagedServiceContainerProxy* p, sbyte* iid, void** result)
@@ -182,7 +182,7 @@ namespace Platform.Symphony
             {
                 try
                 {
-                    handler(NativeMethods.jo((at*) ((nint) p + 8)));
+                    handler(NativeMethods.get((ServiceContainerRoot*) ((nint) p + 8)));
                     return 0;
                 }
                 catch (System.Exception exception)
