@@ -1,5 +1,5 @@
-// Native types of the mixed-mode assembly, declared as the decompiled form does: opaque structs that
-// are only reached through pointers, sized for what Module.cs and the classes store in them (64-bit).
+// Native types of the mixed-mode assembly: opaque structs that are only reached through pointers,
+// sized for what NativeMethods and the classes store in them (64-bit).
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 40)]
 internal struct _RTL_CRITICAL_SECTION
 {
