@@ -350,13 +350,13 @@ internal class NativeMethods {
     public static unsafe std.basic_string* construct(std.basic_string* p, std.basic_string* _Right) {
         *(int*) ((nint) p + 24) = 15;
         *(int*) ((nint) p + 20) = 0;
-        *(sbyte*) ((nint) p + 4) = ((sbyte) 0);
-        assign(p, _Right, ((uint) 0), uint.MaxValue);
+        *(sbyte*) ((nint) p + 4) = 0;
+        assign(p, _Right, 0, uint.MaxValue);
         return p;
     }
 
     public static unsafe soam.IExceptionPtr* construct(soam.IExceptionPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -383,7 +383,7 @@ internal class NativeMethods {
     }
 
     public static unsafe soam.IObjectUnknownPtr* construct(soam.IObjectUnknownPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -401,7 +401,7 @@ internal class NativeMethods {
     }
 
     public static unsafe soam.ISession3Ptr* construct(soam.ISession3Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -419,7 +419,7 @@ internal class NativeMethods {
     }
 
     public static unsafe soam.IOutputStreamPtr* construct(soam.IOutputStreamPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -473,7 +473,7 @@ internal class NativeMethods {
     }
 
     public static unsafe uint max_size(std.basic_string* p) {
-        return ((uint) 4294967294u);
+        return 4294967294u;
     }
 
     public static unsafe sbyte* allocate(std.allocator* p, uint _Count) {
@@ -485,19 +485,19 @@ internal class NativeMethods {
     }
 
     public static unsafe void setNull(soam.IExceptionPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe void setNull(soam.IObjectUnknownPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe void setNull(soam.ISession3Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe void setNull(soam.IOutputStreamPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe sbyte* allocate(uint _Count, sbyte* hint) {
@@ -519,7 +519,7 @@ internal class NativeMethods {
         sbyte* param8,
         sbyte* param9,
         sbyte* param10) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         soamCreateI18NMessage(
             ((int) I18NCode),
             defMsg,
@@ -539,9 +539,9 @@ internal class NativeMethods {
     }
 
     public static unsafe void destruct(Platform.Symphony.Soam.AutoI18NMessage* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             soamDestroyI18NMessage((sbyte**) p);
-            *(nint*) p = ((nint) 0);
+            *(nint*) p = 0;
         }
     }
 
@@ -552,7 +552,7 @@ internal class NativeMethods {
     }
 
     public static unsafe soam.ITaskOutputHandlePtr* construct(soam.ITaskOutputHandlePtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -570,7 +570,7 @@ internal class NativeMethods {
     }
 
     public static unsafe void setNull(soam.ITaskOutputHandlePtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe sbyte* get(Platform.Symphony.Soam.AutoI18NMessage* p) {
@@ -588,10 +588,8 @@ internal class NativeMethods {
     }
 
     public static unsafe ConnectionSecurityCallbackRoot* construct(ConnectionSecurityCallbackRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(
-            (object) null);
-        global::System.IntPtr intptr = (global::System.IntPtr) gch;
-        *(int*) p = ((int) intptr.ToInt32());
+        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(int*) p = ((global::System.IntPtr) gch).ToInt32();
         return p;
     }
 
@@ -599,7 +597,7 @@ internal class NativeMethods {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
-        *(int*) p = ((int) ((int) 0));
+        *(int*) p = 0;
     }
 
     public static unsafe ConnectionSecurityCallbackRoot* assign(ConnectionSecurityCallbackRoot* p, Platform.Symphony.Soam.ConnectionSecurityCallback t) {
@@ -610,15 +608,14 @@ internal class NativeMethods {
     }
 
     public static unsafe Platform.Symphony.Soam.ConnectionSecurityCallback get(ConnectionSecurityCallbackRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle x =
+        global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (Platform.Symphony.Soam.ConnectionSecurityCallback) (x.Target);
+        return (Platform.Symphony.Soam.ConnectionSecurityCallback) (handle.Target);
     }
 
     public static unsafe StringRoot* construct(StringRoot* p, string t) {
         global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(t);
-        global::System.IntPtr intptr = (global::System.IntPtr) gch;
-        *(int*) p = ((int) intptr.ToInt32());
+        *(int*) p = ((global::System.IntPtr) gch).ToInt32();
         return p;
     }
 
@@ -626,19 +623,19 @@ internal class NativeMethods {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
-        *(int*) p = ((int) ((int) 0));
+        *(int*) p = 0;
     }
 
     public static unsafe string get(StringRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle x =
+        global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (string) (x.Target);
+        return (string) (handle.Target);
     }
 
     public static unsafe string arrow(StringRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle x =
+        global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (string) (x.Target);
+        return (string) (handle.Target);
     }
 
     public static unsafe int addRef(Platform.Symphony.Soam.ManagedServiceContainerProxy* p) {
@@ -660,7 +657,7 @@ internal class NativeMethods {
     public static unsafe std.basic_string* construct(std.basic_string* p, sbyte* _Ptr) {
         *(int*) ((nint) p + 24) = 15;
         *(int*) ((nint) p + 20) = 0;
-        *(sbyte*) ((nint) p + 4) = ((sbyte) 0);
+        *(sbyte*) ((nint) p + 4) = 0;
         uint length = strlen(_Ptr);
         assign(p, _Ptr, length);
         return p;
@@ -672,20 +669,18 @@ internal class NativeMethods {
         }
         *(int*) ((nint) p + 24) = 15;
         *(int*) ((nint) p + 20) = 0;
-        *(sbyte*) ((nint) p + 4) = ((sbyte) 0);
+        *(sbyte*) ((nint) p + 4) = 0;
     }
 
     public static unsafe soam.IException* detach(soam.IExceptionPtr* p) {
         nint exception = *(nint*) p;
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return (soam.IException*) exception;
     }
 
     public static unsafe ServiceContainerRoot* construct(ServiceContainerRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(
-            (object) null);
-        global::System.IntPtr intptr = (global::System.IntPtr) gch;
-        *(int*) p = ((int) intptr.ToInt32());
+        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(int*) p = ((global::System.IntPtr) gch).ToInt32();
         return p;
     }
 
@@ -693,7 +688,7 @@ internal class NativeMethods {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
-        *(int*) p = ((int) ((int) 0));
+        *(int*) p = 0;
     }
 
     public static unsafe ServiceContainerRoot* assign(ServiceContainerRoot* p, Platform.Symphony.Soam.ServiceContainer t) {
@@ -704,13 +699,13 @@ internal class NativeMethods {
     }
 
     public static unsafe Platform.Symphony.Soam.ServiceContainer get(ServiceContainerRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle x =
+        global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (Platform.Symphony.Soam.ServiceContainer) (x.Target);
+        return (Platform.Symphony.Soam.ServiceContainer) (handle.Target);
     }
 
     public static unsafe soam.IServiceContext2Ptr* construct(soam.IServiceContext2Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -728,7 +723,7 @@ internal class NativeMethods {
     }
 
     public static unsafe soam.ISessionContextPtr* construct(soam.ISessionContextPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -746,7 +741,7 @@ internal class NativeMethods {
     }
 
     public static unsafe soam.ITaskContextPtr* construct(soam.ITaskContextPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -764,7 +759,7 @@ internal class NativeMethods {
     }
 
     public static unsafe soam.IServiceDriver2Ptr* construct(soam.IServiceDriver2Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -782,26 +777,24 @@ internal class NativeMethods {
     }
 
     public static unsafe void setNull(soam.IServiceContext2Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe void setNull(soam.ISessionContextPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe void setNull(soam.ITaskContextPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe void setNull(soam.IServiceDriver2Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe SessionCallbackRoot* construct(SessionCallbackRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(
-            (object) null);
-        global::System.IntPtr intptr = (global::System.IntPtr) gch;
-        *(int*) p = ((int) intptr.ToInt32());
+        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(int*) p = ((global::System.IntPtr) gch).ToInt32();
         return p;
     }
 
@@ -809,7 +802,7 @@ internal class NativeMethods {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
-        *(int*) p = ((int) ((int) 0));
+        *(int*) p = 0;
     }
 
     public static unsafe SessionCallbackRoot* assign(SessionCallbackRoot* p, Platform.Symphony.Soam.SessionCallback t) {
@@ -820,9 +813,9 @@ internal class NativeMethods {
     }
 
     public static unsafe Platform.Symphony.Soam.SessionCallback get(SessionCallbackRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle x =
+        global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (Platform.Symphony.Soam.SessionCallback) (x.Target);
+        return (Platform.Symphony.Soam.SessionCallback) (handle.Target);
     }
 
     public static unsafe AutoDeleteObject* construct(AutoDeleteObject* t, void* p) {
@@ -832,14 +825,14 @@ internal class NativeMethods {
 
     public static unsafe void destruct(AutoDeleteObject* p) {
         nint target = *(nint*) p;
-        if (((nint) 0) != target) {
+        if (0 != target) {
             delete((void*) target);
         }
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe soam.ITaskInputHandle2Ptr* construct(soam.ITaskInputHandle2Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -857,7 +850,7 @@ internal class NativeMethods {
     }
 
     public static unsafe soam.IEnumItemsPtr* construct(soam.IEnumItemsPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -875,15 +868,15 @@ internal class NativeMethods {
     }
 
     public static unsafe void setNull(soam.ITaskInputHandle2Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe void setNull(soam.IEnumItemsPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe soam.IInputStreamPtr* construct(soam.IInputStreamPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -901,11 +894,11 @@ internal class NativeMethods {
     }
 
     public static unsafe void setNull(soam.IInputStreamPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe soam.INamedAttributesPtr* construct(soam.INamedAttributesPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -923,7 +916,7 @@ internal class NativeMethods {
     }
 
     public static unsafe void setNull(soam.INamedAttributesPtr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe soam.bg* construct(soam.bg* t, Platform.Symphony.Soam.ManagedConnSecurityCbProxy** p) {
@@ -932,7 +925,7 @@ internal class NativeMethods {
     }
 
     public static unsafe soam.IConnection3Ptr* construct(soam.IConnection3Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
         return p;
     }
 
@@ -950,7 +943,7 @@ internal class NativeMethods {
     }
 
     public static unsafe void setNull(soam.IConnection3Ptr* p) {
-        *(nint*) p = ((nint) 0);
+        *(nint*) p = 0;
     }
 
     public static unsafe std.basic_string* assign(std.basic_string* p, std.basic_string* _Right, uint _Roff, uint _Count) {
@@ -994,98 +987,98 @@ internal class NativeMethods {
     }
 
     public static unsafe void reset(soam.IExceptionPtr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.IObjectUnknownPtr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.ISession3Ptr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.IOutputStreamPtr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.ITaskOutputHandlePtr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.IServiceContext2Ptr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.ISessionContextPtr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.ITaskContextPtr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.IServiceDriver2Ptr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.ITaskInputHandle2Ptr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.IEnumItemsPtr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.IInputStreamPtr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.INamedAttributesPtr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
     }
 
     public static unsafe void reset(soam.IConnection3Ptr* p) {
-        if (((nint) 0) != *(nint*) p) {
+        if (0 != *(nint*) p) {
             release(*(void**) p);
         }
         setNull(p);
