@@ -18,7 +18,7 @@ namespace Platform.Symphony
                 {
                     return null;
                 }
-                ManagedConnSecurityCbProxy* p = (ManagedConnSecurityCbProxy*)NativeMethods.@new(16u);
+                ManagedConnSecurityCbProxy* p = (ManagedConnSecurityCbProxy*)NativeMethods.@new((uint) sizeof(ManagedConnSecurityCbProxy));
                 *(void***) p = s_vtable;
                 NativeMethods.assign(NativeMethods.construct((ConnectionSecurityCallbackRoot*) ((nint) p + 8)), callback);
                 return p;
@@ -93,7 +93,7 @@ namespace Platform.Symphony
                 {
                     return null;
                 }
-                ManagedSessionCallbackProxy* p = (ManagedSessionCallbackProxy*)NativeMethods.@new(16u);
+                ManagedSessionCallbackProxy* p = (ManagedSessionCallbackProxy*)NativeMethods.@new((uint) sizeof(ManagedSessionCallbackProxy));
                 *(void***) p = s_vtable;
                 NativeMethods.assign(NativeMethods.construct((SessionCallbackRoot*) ((nint) p + 8)), callback);
                 return p;
@@ -155,7 +155,7 @@ namespace Platform.Symphony
             private static readonly unsafe void** s_vtable = NativeMethods.vtable(s_entries);
             internal static unsafe ManagedServiceContainerProxy* Create(ServiceContainer container)
             {
-                ManagedServiceContainerProxy* p = (ManagedServiceContainerProxy*)NativeMethods.@new(16u);
+                ManagedServiceContainerProxy* p = (ManagedServiceContainerProxy*)NativeMethods.@new((uint) sizeof(ManagedServiceContainerProxy));
                 *(void***) p = s_vtable;
                 NativeMethods.assign(NativeMethods.construct((ServiceContainerRoot*) ((nint) p + 8)), container);
                 return p;

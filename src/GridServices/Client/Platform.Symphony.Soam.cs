@@ -192,7 +192,7 @@ namespace Platform.Symphony
             internal unsafe TaskInputHandle(soam.ITaskInputHandle2* handle)
             {
                 m_handle = handle;
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);
@@ -303,7 +303,7 @@ namespace Platform.Symphony
             {
                 m_handle = handle;
                 ((delegate* unmanaged[Cdecl]<soam.ITaskOutputHandle*, int>) (*(void***) m_handle)[1])(m_handle);
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);
@@ -357,7 +357,7 @@ namespace Platform.Symphony
             internal unsafe EnumItems(soam.IEnumItems* items)
             {
                 m_items = items;
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);
@@ -420,7 +420,7 @@ namespace Platform.Symphony
             {
                 m_session = session;
                 m_sessionCallback = sessionCallback;
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);
@@ -492,7 +492,7 @@ namespace Platform.Symphony
         {
             public unsafe SessionCreationAttributes()
             {
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);
@@ -560,7 +560,7 @@ namespace Platform.Symphony
             {
                 m_connection = connection;
                 m_securityCallback = securityCallback;
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);
@@ -661,7 +661,7 @@ namespace Platform.Symphony
             internal unsafe ServiceContext(soam.IServiceContext2* serviceContext)
             {
                 m_serviceContext = serviceContext;
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);
@@ -688,7 +688,7 @@ namespace Platform.Symphony
             internal unsafe SessionContext(soam.ISessionContext* sessionContext)
             {
                 m_sessionContext = sessionContext;
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);
@@ -726,7 +726,7 @@ namespace Platform.Symphony
             internal unsafe TaskContext(soam.ITaskContext* taskContext)
             {
                 m_taskContext = taskContext;
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);

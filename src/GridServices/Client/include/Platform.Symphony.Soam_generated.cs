@@ -114,7 +114,7 @@ namespace Platform.Symphony
                 m_taskInputObject = null;
                 m_taskInputMessage = null;
                 m_namedAttributes = null;
-                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new(40u);
+                m_criticalSection = (_RTL_CRITICAL_SECTION*)NativeMethods.@new((uint) sizeof(_RTL_CRITICAL_SECTION));
                 if (m_criticalSection != null)
                 {
                     NativeMethods.InitializeCriticalSection(m_criticalSection);
