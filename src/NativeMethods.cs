@@ -350,89 +350,89 @@ internal class NativeMethods {
     public static unsafe std.basic_string* construct(std.basic_string* p, std.basic_string* _Right) {
         *(int*) ((nint) p + 24) = 15;
         *(int*) ((nint) p + 20) = 0;
-        *(sbyte*) ((nint) p + 4) = 0;
+        *(sbyte*) ((nint) p + 4) = ((sbyte) 0);
         assign(p, _Right, 0, uint.MaxValue);
         return p;
     }
 
-    public static unsafe soam.IExceptionPtr* construct(soam.IExceptionPtr* p) {
+    public static unsafe soam.g* fp(soam.g* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.IExceptionPtr* p) {
-        reset(p);
+    public static unsafe void fq(soam.g* p) {
+        gx(p);
     }
 
-    public static unsafe soam.IException** releaseAndGetAddressOf(soam.IExceptionPtr* p) {
-        reset(p);
+    public static unsafe soam.IException** fr(soam.g* p) {
+        gx(p);
         return (soam.IException**) p;
     }
 
-    public static unsafe soam.IException* get(soam.IExceptionPtr* p) {
+    public static unsafe soam.IException* fs(soam.g* p) {
         return (soam.IException*) (*(nint*) p);
     }
 
-    public static unsafe soam.IException* arrow(soam.IExceptionPtr* p) {
+    public static unsafe soam.IException* ft(soam.g* p) {
         return (soam.IException*) (*(nint*) p);
     }
 
-    public static unsafe soam.j* construct(soam.j* t, Platform.Symphony.Soam.ManagedSessionCallbackProxy** p) {
+    public static unsafe soam.j* fu(soam.j* t, Platform.Symphony.Soam.ManagedSessionCallbackProxy** p) {
         *(nint*) t = ((nint) p);
         return t;
     }
 
-    public static unsafe soam.IObjectUnknownPtr* construct(soam.IObjectUnknownPtr* p) {
+    public static unsafe soam.k* fw(soam.k* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.IObjectUnknownPtr* p) {
-        reset(p);
+    public static unsafe void fx(soam.k* p) {
+        ha(p);
     }
 
-    public static unsafe soam.IObjectUnknown** releaseAndGetAddressOf(soam.IObjectUnknownPtr* p) {
-        reset(p);
+    public static unsafe soam.IObjectUnknown** fy(soam.k* p) {
+        ha(p);
         return (soam.IObjectUnknown**) p;
     }
 
-    public static unsafe soam.IObjectUnknown* get(soam.IObjectUnknownPtr* p) {
+    public static unsafe soam.IObjectUnknown* fz(soam.k* p) {
         return (soam.IObjectUnknown*) (*(nint*) p);
     }
 
-    public static unsafe soam.ISession3Ptr* construct(soam.ISession3Ptr* p) {
+    public static unsafe soam.i* ga(soam.i* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.ISession3Ptr* p) {
-        reset(p);
+    public static unsafe void gb(soam.i* p) {
+        hc(p);
     }
 
-    public static unsafe soam.ISession3** releaseAndGetAddressOf(soam.ISession3Ptr* p) {
-        reset(p);
+    public static unsafe soam.ISession3** gc(soam.i* p) {
+        hc(p);
         return (soam.ISession3**) p;
     }
 
-    public static unsafe soam.ISession3* get(soam.ISession3Ptr* p) {
+    public static unsafe soam.ISession3* gd(soam.i* p) {
         return (soam.ISession3*) (*(nint*) p);
     }
 
-    public static unsafe soam.IOutputStreamPtr* construct(soam.IOutputStreamPtr* p) {
+    public static unsafe soam.m* ge(soam.m* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.IOutputStreamPtr* p) {
-        reset(p);
+    public static unsafe void gf(soam.m* p) {
+        he(p);
     }
 
-    public static unsafe soam.IOutputStream** releaseAndGetAddressOf(soam.IOutputStreamPtr* p) {
-        reset(p);
+    public static unsafe soam.IOutputStream** gg(soam.m* p) {
+        he(p);
         return (soam.IOutputStream**) p;
     }
 
-    public static unsafe soam.IOutputStream* get(soam.IOutputStreamPtr* p) {
+    public static unsafe soam.IOutputStream* gh(soam.m* p) {
         return (soam.IOutputStream*) (*(nint*) p);
     }
 
@@ -454,7 +454,7 @@ internal class NativeMethods {
         return p;
     }
 
-    public static unsafe uint size(std.basic_string* p) {
+    public static unsafe uint length(std.basic_string* p) {
         return ((uint) (*(int*) ((nint) p + 20)));
     }
 
@@ -473,7 +473,7 @@ internal class NativeMethods {
     }
 
     public static unsafe uint max_size(std.basic_string* p) {
-        return 4294967294u;
+        return ((uint) 4294967294u);
     }
 
     public static unsafe sbyte* allocate(std.allocator* p, uint _Count) {
@@ -484,19 +484,19 @@ internal class NativeMethods {
         return uint.MaxValue;
     }
 
-    public static unsafe void setNull(soam.IExceptionPtr* p) {
+    public static unsafe void gw(soam.g* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe void setNull(soam.IObjectUnknownPtr* p) {
+    public static unsafe void gz(soam.k* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe void setNull(soam.ISession3Ptr* p) {
+    public static unsafe void hb(soam.i* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe void setNull(soam.IOutputStreamPtr* p) {
+    public static unsafe void hd(soam.m* p) {
         *(nint*) p = 0;
     }
 
@@ -551,25 +551,25 @@ internal class NativeMethods {
             i18nText));
     }
 
-    public static unsafe soam.ITaskOutputHandlePtr* construct(soam.ITaskOutputHandlePtr* p) {
+    public static unsafe soam.u* hj(soam.u* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.ITaskOutputHandlePtr* p) {
-        reset(p);
+    public static unsafe void hk(soam.u* p) {
+        ho(p);
     }
 
-    public static unsafe soam.ITaskOutputHandle** releaseAndGetAddressOf(soam.ITaskOutputHandlePtr* p) {
-        reset(p);
+    public static unsafe soam.ITaskOutputHandle** hl(soam.u* p) {
+        ho(p);
         return (soam.ITaskOutputHandle**) p;
     }
 
-    public static unsafe soam.ITaskOutputHandle* get(soam.ITaskOutputHandlePtr* p) {
+    public static unsafe soam.ITaskOutputHandle* hm(soam.u* p) {
         return (soam.ITaskOutputHandle*) (*(nint*) p);
     }
 
-    public static unsafe void setNull(soam.ITaskOutputHandlePtr* p) {
+    public static unsafe void hn(soam.u* p) {
         *(nint*) p = 0;
     }
 
@@ -582,14 +582,16 @@ internal class NativeMethods {
         throw new Platform.Symphony.Soam.SoamException(global::System.Runtime.InteropServices.Marshal.PtrToStringAnsi(i18nText));
     }
 
-    public static unsafe soam.y* construct(soam.y* t, sbyte** p) {
+    public static unsafe soam.y* hs(soam.y* t, sbyte** p) {
         *(nint*) t = ((nint) p);
         return t;
     }
 
     public static unsafe ConnectionSecurityCallbackRoot* construct(ConnectionSecurityCallbackRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(null);
-        *(int*) p = ((global::System.IntPtr) gch).ToInt32();
+        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(
+            (object) null);
+        global::System.IntPtr intptr = (global::System.IntPtr) gch;
+        *(int*) p = ((int) intptr.ToInt32());
         return p;
     }
 
@@ -597,7 +599,7 @@ internal class NativeMethods {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
-        *(int*) p = 0;
+        *(int*) p = ((int) ((int) 0));
     }
 
     public static unsafe ConnectionSecurityCallbackRoot* assign(ConnectionSecurityCallbackRoot* p, Platform.Symphony.Soam.ConnectionSecurityCallback t) {
@@ -608,14 +610,15 @@ internal class NativeMethods {
     }
 
     public static unsafe Platform.Symphony.Soam.ConnectionSecurityCallback get(ConnectionSecurityCallbackRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle handle =
+        global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (Platform.Symphony.Soam.ConnectionSecurityCallback) (handle.Target);
+        return (Platform.Symphony.Soam.ConnectionSecurityCallback) (x.Target);
     }
 
     public static unsafe StringRoot* construct(StringRoot* p, string t) {
         global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(t);
-        *(int*) p = ((global::System.IntPtr) gch).ToInt32();
+        global::System.IntPtr intptr = (global::System.IntPtr) gch;
+        *(int*) p = ((int) intptr.ToInt32());
         return p;
     }
 
@@ -623,19 +626,19 @@ internal class NativeMethods {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
-        *(int*) p = 0;
+        *(int*) p = ((int) ((int) 0));
     }
 
     public static unsafe string get(StringRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle handle =
+        global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (string) (handle.Target);
+        return (string) (x.Target);
     }
 
     public static unsafe string arrow(StringRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle handle =
+        global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (string) (handle.Target);
+        return (string) (x.Target);
     }
 
     public static unsafe int addRef(Platform.Symphony.Soam.ManagedServiceContainerProxy* p) {
@@ -657,7 +660,7 @@ internal class NativeMethods {
     public static unsafe std.basic_string* construct(std.basic_string* p, sbyte* _Ptr) {
         *(int*) ((nint) p + 24) = 15;
         *(int*) ((nint) p + 20) = 0;
-        *(sbyte*) ((nint) p + 4) = 0;
+        *(sbyte*) ((nint) p + 4) = ((sbyte) 0);
         uint length = strlen(_Ptr);
         assign(p, _Ptr, length);
         return p;
@@ -669,18 +672,20 @@ internal class NativeMethods {
         }
         *(int*) ((nint) p + 24) = 15;
         *(int*) ((nint) p + 20) = 0;
-        *(sbyte*) ((nint) p + 4) = 0;
+        *(sbyte*) ((nint) p + 4) = ((sbyte) 0);
     }
 
-    public static unsafe soam.IException* detach(soam.IExceptionPtr* p) {
+    public static unsafe soam.IException* jk(soam.g* p) {
         nint exception = *(nint*) p;
         *(nint*) p = 0;
         return (soam.IException*) exception;
     }
 
     public static unsafe ServiceContainerRoot* construct(ServiceContainerRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(null);
-        *(int*) p = ((global::System.IntPtr) gch).ToInt32();
+        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(
+            (object) null);
+        global::System.IntPtr intptr = (global::System.IntPtr) gch;
+        *(int*) p = ((int) intptr.ToInt32());
         return p;
     }
 
@@ -688,7 +693,7 @@ internal class NativeMethods {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
-        *(int*) p = 0;
+        *(int*) p = ((int) ((int) 0));
     }
 
     public static unsafe ServiceContainerRoot* assign(ServiceContainerRoot* p, Platform.Symphony.Soam.ServiceContainer t) {
@@ -699,102 +704,104 @@ internal class NativeMethods {
     }
 
     public static unsafe Platform.Symphony.Soam.ServiceContainer get(ServiceContainerRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle handle =
+        global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (Platform.Symphony.Soam.ServiceContainer) (handle.Target);
+        return (Platform.Symphony.Soam.ServiceContainer) (x.Target);
     }
 
-    public static unsafe soam.IServiceContext2Ptr* construct(soam.IServiceContext2Ptr* p) {
+    public static unsafe soam.an* jp(soam.an* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.IServiceContext2Ptr* p) {
-        reset(p);
+    public static unsafe void jq(soam.an* p) {
+        kh(p);
     }
 
-    public static unsafe soam.IServiceContext2** releaseAndGetAddressOf(soam.IServiceContext2Ptr* p) {
-        reset(p);
+    public static unsafe soam.IServiceContext2** jr(soam.an* p) {
+        kh(p);
         return (soam.IServiceContext2**) p;
     }
 
-    public static unsafe soam.IServiceContext2* get(soam.IServiceContext2Ptr* p) {
+    public static unsafe soam.IServiceContext2* js(soam.an* p) {
         return (soam.IServiceContext2*) (*(nint*) p);
     }
 
-    public static unsafe soam.ISessionContextPtr* construct(soam.ISessionContextPtr* p) {
+    public static unsafe soam.ao* jt(soam.ao* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.ISessionContextPtr* p) {
-        reset(p);
+    public static unsafe void ju(soam.ao* p) {
+        kj(p);
     }
 
-    public static unsafe soam.ISessionContext** releaseAndGetAddressOf(soam.ISessionContextPtr* p) {
-        reset(p);
+    public static unsafe soam.ISessionContext** jv(soam.ao* p) {
+        kj(p);
         return (soam.ISessionContext**) p;
     }
 
-    public static unsafe soam.ISessionContext* get(soam.ISessionContextPtr* p) {
+    public static unsafe soam.ISessionContext* jw(soam.ao* p) {
         return (soam.ISessionContext*) (*(nint*) p);
     }
 
-    public static unsafe soam.ITaskContextPtr* construct(soam.ITaskContextPtr* p) {
+    public static unsafe soam.ap* jx(soam.ap* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.ITaskContextPtr* p) {
-        reset(p);
+    public static unsafe void jy(soam.ap* p) {
+        kl(p);
     }
 
-    public static unsafe soam.ITaskContext** releaseAndGetAddressOf(soam.ITaskContextPtr* p) {
-        reset(p);
+    public static unsafe soam.ITaskContext** jz(soam.ap* p) {
+        kl(p);
         return (soam.ITaskContext**) p;
     }
 
-    public static unsafe soam.ITaskContext* get(soam.ITaskContextPtr* p) {
+    public static unsafe soam.ITaskContext* ka(soam.ap* p) {
         return (soam.ITaskContext*) (*(nint*) p);
     }
 
-    public static unsafe soam.IServiceDriver2Ptr* construct(soam.IServiceDriver2Ptr* p) {
+    public static unsafe soam.aq* kb(soam.aq* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.IServiceDriver2Ptr* p) {
-        reset(p);
+    public static unsafe void kc(soam.aq* p) {
+        ko(p);
     }
 
-    public static unsafe soam.IServiceDriver2** releaseAndGetAddressOf(soam.IServiceDriver2Ptr* p) {
-        reset(p);
+    public static unsafe soam.IServiceDriver2** kd(soam.aq* p) {
+        ko(p);
         return (soam.IServiceDriver2**) p;
     }
 
-    public static unsafe soam.IServiceDriver2* get(soam.IServiceDriver2Ptr* p) {
+    public static unsafe soam.IServiceDriver2* ke(soam.aq* p) {
         return (soam.IServiceDriver2*) (*(nint*) p);
     }
 
-    public static unsafe void setNull(soam.IServiceContext2Ptr* p) {
+    public static unsafe void kg(soam.an* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe void setNull(soam.ISessionContextPtr* p) {
+    public static unsafe void ki(soam.ao* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe void setNull(soam.ITaskContextPtr* p) {
+    public static unsafe void kk(soam.ap* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe void setNull(soam.IServiceDriver2Ptr* p) {
+    public static unsafe void kn(soam.aq* p) {
         *(nint*) p = 0;
     }
 
     public static unsafe SessionCallbackRoot* construct(SessionCallbackRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(null);
-        *(int*) p = ((global::System.IntPtr) gch).ToInt32();
+        global::System.Runtime.InteropServices.GCHandle gch = global::System.Runtime.InteropServices.GCHandle.Alloc(
+            (object) null);
+        global::System.IntPtr intptr = (global::System.IntPtr) gch;
+        *(int*) p = ((int) intptr.ToInt32());
         return p;
     }
 
@@ -802,7 +809,7 @@ internal class NativeMethods {
         global::System.Runtime.InteropServices.GCHandle handle =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
         handle.Free();
-        *(int*) p = 0;
+        *(int*) p = ((int) ((int) 0));
     }
 
     public static unsafe SessionCallbackRoot* assign(SessionCallbackRoot* p, Platform.Symphony.Soam.SessionCallback t) {
@@ -813,9 +820,9 @@ internal class NativeMethods {
     }
 
     public static unsafe Platform.Symphony.Soam.SessionCallback get(SessionCallbackRoot* p) {
-        global::System.Runtime.InteropServices.GCHandle handle =
+        global::System.Runtime.InteropServices.GCHandle x =
             (global::System.Runtime.InteropServices.GCHandle) new global::System.IntPtr(*(int*) p);
-        return (Platform.Symphony.Soam.SessionCallback) (handle.Target);
+        return (Platform.Symphony.Soam.SessionCallback) (x.Target);
     }
 
     public static unsafe AutoDeleteObject* construct(AutoDeleteObject* t, void* p) {
@@ -831,125 +838,125 @@ internal class NativeMethods {
         *(nint*) p = 0;
     }
 
-    public static unsafe soam.ITaskInputHandle2Ptr* construct(soam.ITaskInputHandle2Ptr* p) {
+    public static unsafe soam.ba* ln(soam.ba* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.ITaskInputHandle2Ptr* p) {
-        reset(p);
+    public static unsafe void lo(soam.ba* p) {
+        lw(p);
     }
 
-    public static unsafe soam.ITaskInputHandle2** releaseAndGetAddressOf(soam.ITaskInputHandle2Ptr* p) {
-        reset(p);
+    public static unsafe soam.ITaskInputHandle2** lp(soam.ba* p) {
+        lw(p);
         return (soam.ITaskInputHandle2**) p;
     }
 
-    public static unsafe soam.ITaskInputHandle2* get(soam.ITaskInputHandle2Ptr* p) {
+    public static unsafe soam.ITaskInputHandle2* lq(soam.ba* p) {
         return (soam.ITaskInputHandle2*) (*(nint*) p);
     }
 
-    public static unsafe soam.IEnumItemsPtr* construct(soam.IEnumItemsPtr* p) {
+    public static unsafe soam.bb* lr(soam.bb* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.IEnumItemsPtr* p) {
-        reset(p);
+    public static unsafe void ls(soam.bb* p) {
+        ly(p);
     }
 
-    public static unsafe soam.IEnumItems** releaseAndGetAddressOf(soam.IEnumItemsPtr* p) {
-        reset(p);
+    public static unsafe soam.IEnumItems** lt(soam.bb* p) {
+        ly(p);
         return (soam.IEnumItems**) p;
     }
 
-    public static unsafe soam.IEnumItems* get(soam.IEnumItemsPtr* p) {
+    public static unsafe soam.IEnumItems* lu(soam.bb* p) {
         return (soam.IEnumItems*) (*(nint*) p);
     }
 
-    public static unsafe void setNull(soam.ITaskInputHandle2Ptr* p) {
+    public static unsafe void lv(soam.ba* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe void setNull(soam.IEnumItemsPtr* p) {
+    public static unsafe void lx(soam.bb* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe soam.IInputStreamPtr* construct(soam.IInputStreamPtr* p) {
+    public static unsafe soam.bc* lz(soam.bc* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.IInputStreamPtr* p) {
-        reset(p);
+    public static unsafe void ma(soam.bc* p) {
+        me(p);
     }
 
-    public static unsafe soam.IInputStream** releaseAndGetAddressOf(soam.IInputStreamPtr* p) {
-        reset(p);
+    public static unsafe soam.IInputStream** mb(soam.bc* p) {
+        me(p);
         return (soam.IInputStream**) p;
     }
 
-    public static unsafe soam.IInputStream* get(soam.IInputStreamPtr* p) {
+    public static unsafe soam.IInputStream* mc(soam.bc* p) {
         return (soam.IInputStream*) (*(nint*) p);
     }
 
-    public static unsafe void setNull(soam.IInputStreamPtr* p) {
+    public static unsafe void md(soam.bc* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe soam.INamedAttributesPtr* construct(soam.INamedAttributesPtr* p) {
+    public static unsafe soam.be* mf(soam.be* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.INamedAttributesPtr* p) {
-        reset(p);
+    public static unsafe void mg(soam.be* p) {
+        mk(p);
     }
 
-    public static unsafe soam.INamedAttributes** releaseAndGetAddressOf(soam.INamedAttributesPtr* p) {
-        reset(p);
+    public static unsafe soam.INamedAttributes** mh(soam.be* p) {
+        mk(p);
         return (soam.INamedAttributes**) p;
     }
 
-    public static unsafe soam.INamedAttributes* get(soam.INamedAttributesPtr* p) {
+    public static unsafe soam.INamedAttributes* mi(soam.be* p) {
         return (soam.INamedAttributes*) (*(nint*) p);
     }
 
-    public static unsafe void setNull(soam.INamedAttributesPtr* p) {
+    public static unsafe void mj(soam.be* p) {
         *(nint*) p = 0;
     }
 
-    public static unsafe soam.bg* construct(soam.bg* t, Platform.Symphony.Soam.ManagedConnSecurityCbProxy** p) {
+    public static unsafe soam.bg* ml(soam.bg* t, Platform.Symphony.Soam.ManagedConnSecurityCbProxy** p) {
         *(nint*) t = ((nint) p);
         return t;
     }
 
-    public static unsafe soam.IConnection3Ptr* construct(soam.IConnection3Ptr* p) {
+    public static unsafe soam.bf* mn(soam.bf* p) {
         *(nint*) p = 0;
         return p;
     }
 
-    public static unsafe void destruct(soam.IConnection3Ptr* p) {
-        reset(p);
+    public static unsafe void mo(soam.bf* p) {
+        ms(p);
     }
 
-    public static unsafe soam.IConnection3** releaseAndGetAddressOf(soam.IConnection3Ptr* p) {
-        reset(p);
+    public static unsafe soam.IConnection3** mp(soam.bf* p) {
+        ms(p);
         return (soam.IConnection3**) p;
     }
 
-    public static unsafe soam.IConnection3* get(soam.IConnection3Ptr* p) {
+    public static unsafe soam.IConnection3* mq(soam.bf* p) {
         return (soam.IConnection3*) (*(nint*) p);
     }
 
-    public static unsafe void setNull(soam.IConnection3Ptr* p) {
+    public static unsafe void mr(soam.bf* p) {
         *(nint*) p = 0;
     }
 
     public static unsafe std.basic_string* assign(std.basic_string* p, std.basic_string* _Right, uint _Roff, uint _Count) {
-        uint length = size(_Right) - _Roff;
-        if (length < _Count) {
-            _Count = length;
+        uint size = length(_Right) - _Roff;
+        if (size < _Count) {
+            _Count = size;
         }
         return assign(p, data(_Right) + _Roff, _Count);
     }
@@ -986,101 +993,101 @@ internal class NativeMethods {
         return table;
     }
 
-    public static unsafe void reset(soam.IExceptionPtr* p) {
+    public static unsafe void gx(soam.g* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        gw(p);
     }
 
-    public static unsafe void reset(soam.IObjectUnknownPtr* p) {
+    public static unsafe void ha(soam.k* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        gz(p);
     }
 
-    public static unsafe void reset(soam.ISession3Ptr* p) {
+    public static unsafe void hc(soam.i* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        hb(p);
     }
 
-    public static unsafe void reset(soam.IOutputStreamPtr* p) {
+    public static unsafe void he(soam.m* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        hd(p);
     }
 
-    public static unsafe void reset(soam.ITaskOutputHandlePtr* p) {
+    public static unsafe void ho(soam.u* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        hn(p);
     }
 
-    public static unsafe void reset(soam.IServiceContext2Ptr* p) {
+    public static unsafe void kh(soam.an* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        kg(p);
     }
 
-    public static unsafe void reset(soam.ISessionContextPtr* p) {
+    public static unsafe void kj(soam.ao* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        ki(p);
     }
 
-    public static unsafe void reset(soam.ITaskContextPtr* p) {
+    public static unsafe void kl(soam.ap* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        kk(p);
     }
 
-    public static unsafe void reset(soam.IServiceDriver2Ptr* p) {
+    public static unsafe void ko(soam.aq* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        kn(p);
     }
 
-    public static unsafe void reset(soam.ITaskInputHandle2Ptr* p) {
+    public static unsafe void lw(soam.ba* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        lv(p);
     }
 
-    public static unsafe void reset(soam.IEnumItemsPtr* p) {
+    public static unsafe void ly(soam.bb* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        lx(p);
     }
 
-    public static unsafe void reset(soam.IInputStreamPtr* p) {
+    public static unsafe void me(soam.bc* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        md(p);
     }
 
-    public static unsafe void reset(soam.INamedAttributesPtr* p) {
+    public static unsafe void mk(soam.be* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        mj(p);
     }
 
-    public static unsafe void reset(soam.IConnection3Ptr* p) {
+    public static unsafe void ms(soam.bf* p) {
         if (0 != *(nint*) p) {
             release(*(void**) p);
         }
-        setNull(p);
+        mr(p);
     }
 }

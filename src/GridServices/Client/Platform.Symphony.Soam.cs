@@ -67,26 +67,26 @@ namespace Platform.Symphony
                 new OutputStream(nativeOS).WriteByteArray(buffer.ToArray());
             }
             // Allocates a native output stream into the caller's smart pointer and writes the message, else the object, into it.
-            internal static unsafe void Allocate(soam.IOutputStreamPtr* stream, Message message, object data)
+            internal static unsafe void Allocate(soam.m* stream, Message message, object data)
             {
-                soam.IObjectUnknownPtr unknown;
-                NativeMethods.construct(&unknown);
+                soam.k unknown;
+                NativeMethods.fw(&unknown);
                 try
                 {
-                    SoamException.ThrowIfFailed(NativeMethods.soamAllocateOutputStream(NativeMethods.releaseAndGetAddressOf(&unknown)));
-                    SoamException.ThrowIfFailed(NativeMethods.queryInterface(NativeMethods.get(&unknown), NativeMethods.__uuidofIOutputStream(), (void**) NativeMethods.releaseAndGetAddressOf(stream)));
+                    SoamException.ThrowIfFailed(NativeMethods.soamAllocateOutputStream(NativeMethods.fy(&unknown)));
+                    SoamException.ThrowIfFailed(NativeMethods.queryInterface(NativeMethods.fz(&unknown), NativeMethods.__uuidofIOutputStream(), (void**) NativeMethods.gg(stream)));
                     if (message == null)
                     {
-                        SerializeObjectToStream(NativeMethods.get(stream), data);
+                        SerializeObjectToStream(NativeMethods.gh(stream), data);
                     }
                     else
                     {
-                        message.Serialize(NativeMethods.get(stream));
+                        message.Serialize(NativeMethods.gh(stream));
                     }
                 }
                 finally
                 {
-                    NativeMethods.destruct(&unknown);
+                    NativeMethods.fx(&unknown);
                 }
             }
             internal static unsafe void SetNamedStream(soam.INamedAttributes* attributes, string name, Message message, object data)
@@ -94,16 +94,16 @@ namespace Platform.Symphony
                 System.IntPtr nativeName = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(name);
                 AutoFreeIntPtrGlobal holder;
                 NativeMethods.construct(&holder, (void*) nativeName);
-                soam.IOutputStreamPtr stream;
-                NativeMethods.construct(&stream);
+                soam.m stream;
+                NativeMethods.ge(&stream);
                 try
                 {
                     Allocate(&stream, message, data);
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.INamedAttributes*, sbyte*, soam.IOutputStream*, int>) (*(void***) attributes)[3])(attributes, (sbyte*) nativeName, NativeMethods.get(&stream)));
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.INamedAttributes*, sbyte*, soam.IOutputStream*, int>) (*(void***) attributes)[3])(attributes, (sbyte*) nativeName, NativeMethods.gh(&stream)));
                 }
                 finally
                 {
-                    NativeMethods.destruct(&stream);
+                    NativeMethods.gf(&stream);
                     NativeMethods.destruct(&holder);
                 }
             }
@@ -133,19 +133,19 @@ namespace Platform.Symphony
                 {
                     return;
                 }
-                soam.IExceptionPtr exception;
-                NativeMethods.construct(&exception);
+                soam.g exception;
+                NativeMethods.fp(&exception);
                 try
                 {
-                    if (NativeMethods.soamGetException(NativeMethods.releaseAndGetAddressOf(&exception)) != 0)
+                    if (NativeMethods.soamGetException(NativeMethods.fr(&exception)) != 0)
                     {
                         throw new SoamException("The native call failed.", result);
                     }
-                    throw FromNative(NativeMethods.get(&exception));
+                    throw FromNative(NativeMethods.fs(&exception));
                 }
                 finally
                 {
-                    NativeMethods.destruct(&exception);
+                    NativeMethods.fq(&exception);
                 }
             }
             // Hands an exception of managed code to the middleware as the thread's last exception; returns the failure.
@@ -158,17 +158,17 @@ namespace Platform.Symphony
                 AutoFreeIntPtrGlobal typeHolder;
                 NativeMethods.construct(&messageHolder, (void*) message);
                 NativeMethods.construct(&typeHolder, (void*) type);
-                soam.IExceptionPtr created;
-                NativeMethods.construct(&created);
+                soam.g created;
+                NativeMethods.fp(&created);
                 try
                 {
                     uint applyDebugAction = soamException != null && soamException.isCustomizedDebugActionApplied() ? 1u : 0u;
-                    NativeMethods.soamCreateException(soamException == null ? 0 : soamException.ErrorCode, (sbyte*) message, (sbyte*) type, applyDebugAction, NativeMethods.releaseAndGetAddressOf(&created));
-                    NativeMethods.soamSetException(NativeMethods.detach(&created));
+                    NativeMethods.soamCreateException(soamException == null ? 0 : soamException.ErrorCode, (sbyte*) message, (sbyte*) type, applyDebugAction, NativeMethods.fr(&created));
+                    NativeMethods.soamSetException(NativeMethods.jk(&created));
                 }
                 finally
                 {
-                    NativeMethods.destruct(&created);
+                    NativeMethods.fq(&created);
                     NativeMethods.destruct(&messageHolder);
                     NativeMethods.destruct(&typeHolder);
                 }
@@ -278,22 +278,22 @@ namespace Platform.Symphony
             }
             internal static unsafe soam.INamedAttributes* AllocateNamedAttributes()
             {
-                soam.IObjectUnknownPtr unknown;
-                NativeMethods.construct(&unknown);
-                soam.INamedAttributesPtr attributes;
-                NativeMethods.construct(&attributes);
+                soam.k unknown;
+                NativeMethods.fw(&unknown);
+                soam.be attributes;
+                NativeMethods.mf(&attributes);
                 try
                 {
-                    SoamException.ThrowIfFailed(NativeMethods.soamAllocateNamedAttributes(NativeMethods.releaseAndGetAddressOf(&unknown)));
-                    SoamException.ThrowIfFailed(NativeMethods.queryInterface(NativeMethods.get(&unknown), NativeMethods.__uuidofINamedAttributes(), (void**) NativeMethods.releaseAndGetAddressOf(&attributes)));
-                    soam.INamedAttributes* result = NativeMethods.get(&attributes);
-                    NativeMethods.setNull(&attributes);
+                    SoamException.ThrowIfFailed(NativeMethods.soamAllocateNamedAttributes(NativeMethods.fy(&unknown)));
+                    SoamException.ThrowIfFailed(NativeMethods.queryInterface(NativeMethods.fz(&unknown), NativeMethods.__uuidofINamedAttributes(), (void**) NativeMethods.mh(&attributes)));
+                    soam.INamedAttributes* result = NativeMethods.mi(&attributes);
+                    NativeMethods.mj(&attributes);
                     return result;
                 }
                 finally
                 {
-                    NativeMethods.destruct(&unknown);
-                    NativeMethods.destruct(&attributes);
+                    NativeMethods.fx(&unknown);
+                    NativeMethods.mg(&attributes);
                 }
             }
         }
@@ -311,16 +311,16 @@ namespace Platform.Symphony
                 m_cachedID = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr) ((delegate* unmanaged[Cdecl]<soam.ITaskOutputHandle*, sbyte*>) (*(void***) m_handle)[3])(m_handle));
                 if (((delegate* unmanaged[Cdecl]<soam.ITaskOutputHandle*, int>) (*(void***) m_handle)[4])(m_handle) == 0)
                 {
-                    soam.IExceptionPtr exception;
-                    NativeMethods.construct(&exception);
+                    soam.g exception;
+                    NativeMethods.fp(&exception);
                     try
                     {
-                        SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ITaskOutputHandle*, soam.IException**, int>) (*(void***) m_handle)[6])(m_handle, NativeMethods.releaseAndGetAddressOf(&exception)));
-                        m_exception = SoamException.FromNative(NativeMethods.get(&exception));
+                        SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ITaskOutputHandle*, soam.IException**, int>) (*(void***) m_handle)[6])(m_handle, NativeMethods.fr(&exception)));
+                        m_exception = SoamException.FromNative(NativeMethods.fs(&exception));
                     }
                     finally
                     {
-                        NativeMethods.destruct(&exception);
+                        NativeMethods.fq(&exception);
                     }
                 }
             }
@@ -337,17 +337,17 @@ namespace Platform.Symphony
             }
             private unsafe object readTaskOutput(Message message)
             {
-                soam.IInputStreamPtr stream;
-                NativeMethods.construct(&stream);
+                soam.bc stream;
+                NativeMethods.lz(&stream);
                 NativeMethods.EnterCriticalSection(m_criticalSection);
                 try
                 {
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ITaskOutputHandle*, soam.IInputStream**, int>) (*(void***) m_handle)[5])(m_handle, NativeMethods.releaseAndGetAddressOf(&stream)));
-                    return InputStream.Read(NativeMethods.get(&stream), message);
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ITaskOutputHandle*, soam.IInputStream**, int>) (*(void***) m_handle)[5])(m_handle, NativeMethods.mb(&stream)));
+                    return InputStream.Read(NativeMethods.mc(&stream), message);
                 }
                 finally
                 {
-                    NativeMethods.destruct(&stream);
+                    NativeMethods.ma(&stream);
                     NativeMethods.LeaveCriticalSection(m_criticalSection);
                 }
             }
@@ -376,19 +376,19 @@ namespace Platform.Symphony
             }
             public unsafe bool MoveNext()
             {
-                soam.ITaskOutputHandlePtr item;
-                NativeMethods.construct(&item);
+                soam.u item;
+                NativeMethods.hj(&item);
                 NativeMethods.EnterCriticalSection(m_criticalSection);
                 try
                 {
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.IEnumItems*, soam.ITaskOutputHandle**, int>) (*(void***) m_items)[3])(m_items, NativeMethods.releaseAndGetAddressOf(&item)));
-                    m_lastMoveNextResult = NativeMethods.get(&item) != null;
-                    m_currentItem = m_lastMoveNextResult ? new TaskOutputHandle(NativeMethods.get(&item)) : null;
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.IEnumItems*, soam.ITaskOutputHandle**, int>) (*(void***) m_items)[3])(m_items, NativeMethods.hl(&item)));
+                    m_lastMoveNextResult = NativeMethods.hm(&item) != null;
+                    m_currentItem = m_lastMoveNextResult ? new TaskOutputHandle(NativeMethods.hm(&item)) : null;
                     return m_lastMoveNextResult;
                 }
                 finally
                 {
-                    NativeMethods.destruct(&item);
+                    NativeMethods.hk(&item);
                     NativeMethods.LeaveCriticalSection(m_criticalSection);
                 }
             }
@@ -430,37 +430,37 @@ namespace Platform.Symphony
             public string Id { get { return m_cachedID; } }
             public unsafe TaskInputHandle SendTaskInput(TaskSubmissionAttributes attributes)
             {
-                soam.ITaskInputHandle2Ptr handle;
-                NativeMethods.construct(&handle);
+                soam.ba handle;
+                NativeMethods.ln(&handle);
                 NativeMethods.EnterCriticalSection(m_criticalSection);
                 try
                 {
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ISession3*, soam.INamedAttributes*, int, soam.ITaskInputHandle2**, int>) (*(void***) m_session)[4])(m_session, attributes.GetNamedAttributes(), attributes.PriorityTask ? 1 : 0, NativeMethods.releaseAndGetAddressOf(&handle)));
-                    TaskInputHandle result = new TaskInputHandle(NativeMethods.get(&handle));
-                    NativeMethods.setNull(&handle);
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ISession3*, soam.INamedAttributes*, int, soam.ITaskInputHandle2**, int>) (*(void***) m_session)[4])(m_session, attributes.GetNamedAttributes(), attributes.PriorityTask ? 1 : 0, NativeMethods.lp(&handle)));
+                    TaskInputHandle result = new TaskInputHandle(NativeMethods.lq(&handle));
+                    NativeMethods.lv(&handle);
                     return result;
                 }
                 finally
                 {
-                    NativeMethods.destruct(&handle);
+                    NativeMethods.lo(&handle);
                     NativeMethods.LeaveCriticalSection(m_criticalSection);
                 }
             }
             internal unsafe EnumItems FetchTaskOutputInternal(ulong countMax, long timeout)
             {
-                soam.IEnumItemsPtr items;
-                NativeMethods.construct(&items);
+                soam.bb items;
+                NativeMethods.lr(&items);
                 NativeMethods.EnterCriticalSection(m_criticalSection);
                 try
                 {
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ISession3*, ulong, long, soam.IEnumItems**, int>) (*(void***) m_session)[5])(m_session, countMax, timeout, NativeMethods.releaseAndGetAddressOf(&items)));
-                    EnumItems result = new EnumItems(NativeMethods.get(&items));
-                    NativeMethods.setNull(&items);
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ISession3*, ulong, long, soam.IEnumItems**, int>) (*(void***) m_session)[5])(m_session, countMax, timeout, NativeMethods.lt(&items)));
+                    EnumItems result = new EnumItems(NativeMethods.lu(&items));
+                    NativeMethods.lx(&items);
                     return result;
                 }
                 finally
                 {
-                    NativeMethods.destruct(&items);
+                    NativeMethods.ls(&items);
                     NativeMethods.LeaveCriticalSection(m_criticalSection);
                 }
             }
@@ -577,17 +577,17 @@ namespace Platform.Symphony
                 NativeMethods.construct(&nameHolder, (void*) name);
                 NativeMethods.construct(&typeHolder, (void*) type);
                 ManagedSessionCallbackProxy* callback = ManagedSessionCallbackProxy.Create(attributes.GetSessionCallback());
-                soam.ISession3Ptr session;
-                NativeMethods.construct(&session);
+                soam.i session;
+                NativeMethods.ga(&session);
                 NativeMethods.EnterCriticalSection(m_criticalSection);
                 try
                 {
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.IConnection3*, sbyte*, sbyte*, ulong, soam.INamedAttributes*, ManagedSessionCallbackProxy*, soam.ISession3**, int>) (*(void***) m_connection)[4])(m_connection, (sbyte*) name, (sbyte*) type, (ulong) attributes.GetSessionFlags(), attributes.GetNamedAttributes(), callback, NativeMethods.releaseAndGetAddressOf(&session)));
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.IConnection3*, sbyte*, sbyte*, ulong, soam.INamedAttributes*, ManagedSessionCallbackProxy*, soam.ISession3**, int>) (*(void***) m_connection)[4])(m_connection, (sbyte*) name, (sbyte*) type, (ulong) attributes.GetSessionFlags(), attributes.GetNamedAttributes(), callback, NativeMethods.gc(&session)));
                     return attach(&session, &callback);
                 }
                 finally
                 {
-                    NativeMethods.destruct(&session);
+                    NativeMethods.gb(&session);
                     ManagedSessionCallbackProxy.Destroy(callback);
                     NativeMethods.destruct(&nameHolder);
                     NativeMethods.destruct(&typeHolder);
@@ -600,27 +600,27 @@ namespace Platform.Symphony
                 AutoFreeIntPtrGlobal idHolder;
                 NativeMethods.construct(&idHolder, (void*) id);
                 ManagedSessionCallbackProxy* nativeCallback = ManagedSessionCallbackProxy.Create(callback);
-                soam.ISession3Ptr session;
-                NativeMethods.construct(&session);
+                soam.i session;
+                NativeMethods.ga(&session);
                 NativeMethods.EnterCriticalSection(m_criticalSection);
                 try
                 {
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.IConnection3*, sbyte*, ulong, ManagedSessionCallbackProxy*, soam.ISession3**, int>) (*(void***) m_connection)[5])(m_connection, (sbyte*) id, sessionFlags, nativeCallback, NativeMethods.releaseAndGetAddressOf(&session)));
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.IConnection3*, sbyte*, ulong, ManagedSessionCallbackProxy*, soam.ISession3**, int>) (*(void***) m_connection)[5])(m_connection, (sbyte*) id, sessionFlags, nativeCallback, NativeMethods.gc(&session)));
                     return attach(&session, &nativeCallback);
                 }
                 finally
                 {
-                    NativeMethods.destruct(&session);
+                    NativeMethods.gb(&session);
                     ManagedSessionCallbackProxy.Destroy(nativeCallback);
                     NativeMethods.destruct(&idHolder);
                     NativeMethods.LeaveCriticalSection(m_criticalSection);
                 }
             }
             // The new Session takes over the native session and the callback proxy from the caller.
-            private static unsafe Session attach(soam.ISession3Ptr* session, ManagedSessionCallbackProxy** callback)
+            private static unsafe Session attach(soam.i* session, ManagedSessionCallbackProxy** callback)
             {
-                Session result = new Session(NativeMethods.get(session), *callback);
-                NativeMethods.setNull(session);
+                Session result = new Session(NativeMethods.gd(session), *callback);
+                NativeMethods.hb(session);
                 *callback = null;
                 return result;
             }
@@ -706,17 +706,17 @@ namespace Platform.Symphony
             }
             private unsafe object readCommonData(Message message)
             {
-                soam.IInputStreamPtr stream;
-                NativeMethods.construct(&stream);
+                soam.bc stream;
+                NativeMethods.lz(&stream);
                 NativeMethods.EnterCriticalSection(m_criticalSection);
                 try
                 {
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ISessionContext*, soam.IInputStream**, int>) (*(void***) m_sessionContext)[4])(m_sessionContext, NativeMethods.releaseAndGetAddressOf(&stream)));
-                    return InputStream.Read(NativeMethods.get(&stream), message);
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ISessionContext*, soam.IInputStream**, int>) (*(void***) m_sessionContext)[4])(m_sessionContext, NativeMethods.mb(&stream)));
+                    return InputStream.Read(NativeMethods.mc(&stream), message);
                 }
                 finally
                 {
-                    NativeMethods.destruct(&stream);
+                    NativeMethods.ma(&stream);
                     NativeMethods.LeaveCriticalSection(m_criticalSection);
                 }
             }
@@ -746,17 +746,17 @@ namespace Platform.Symphony
             }
             private unsafe object readTaskInput(Message message)
             {
-                soam.IInputStreamPtr stream;
-                NativeMethods.construct(&stream);
+                soam.bc stream;
+                NativeMethods.lz(&stream);
                 NativeMethods.EnterCriticalSection(m_criticalSection);
                 try
                 {
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ITaskContext*, soam.IInputStream**, int>) (*(void***) m_taskContext)[5])(m_taskContext, NativeMethods.releaseAndGetAddressOf(&stream)));
-                    return InputStream.Read(NativeMethods.get(&stream), message);
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ITaskContext*, soam.IInputStream**, int>) (*(void***) m_taskContext)[5])(m_taskContext, NativeMethods.mb(&stream)));
+                    return InputStream.Read(NativeMethods.mc(&stream), message);
                 }
                 finally
                 {
-                    NativeMethods.destruct(&stream);
+                    NativeMethods.ma(&stream);
                     NativeMethods.LeaveCriticalSection(m_criticalSection);
                 }
             }
@@ -770,17 +770,17 @@ namespace Platform.Symphony
             }
             private unsafe void writeTaskOutput(Message message, object data)
             {
-                soam.IOutputStreamPtr stream;
-                NativeMethods.construct(&stream);
+                soam.m stream;
+                NativeMethods.ge(&stream);
                 NativeMethods.EnterCriticalSection(m_criticalSection);
                 try
                 {
                     OutputStream.Allocate(&stream, message, data);
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ITaskContext*, soam.IOutputStream*, int>) (*(void***) m_taskContext)[6])(m_taskContext, NativeMethods.get(&stream)));
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.ITaskContext*, soam.IOutputStream*, int>) (*(void***) m_taskContext)[6])(m_taskContext, NativeMethods.gh(&stream)));
                 }
                 finally
                 {
-                    NativeMethods.destruct(&stream);
+                    NativeMethods.gf(&stream);
                     NativeMethods.LeaveCriticalSection(m_criticalSection);
                 }
             }
@@ -790,21 +790,21 @@ namespace Platform.Symphony
             // Runs this service under the middleware's service driver until the driver returns.
             public unsafe void Run()
             {
-                soam.IObjectUnknownPtr unknown;
-                NativeMethods.construct(&unknown);
-                soam.IServiceDriver2Ptr driver;
-                NativeMethods.construct(&driver);
+                soam.k unknown;
+                NativeMethods.fw(&unknown);
+                soam.aq driver;
+                NativeMethods.kb(&driver);
                 ManagedServiceContainerProxy* container = ManagedServiceContainerProxy.Create(this);
                 try
                 {
-                    SoamException.ThrowIfFailed(NativeMethods.soamGetServiceDriver(NativeMethods.releaseAndGetAddressOf(&unknown)));
-                    SoamException.ThrowIfFailed(NativeMethods.queryInterface(NativeMethods.get(&unknown), NativeMethods.__uuidofIServiceDriver2(), (void**) NativeMethods.releaseAndGetAddressOf(&driver)));
-                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.IServiceDriver2*, ManagedServiceContainerProxy*, int>) (*(void***) NativeMethods.get(&driver))[3])(NativeMethods.get(&driver), container));
+                    SoamException.ThrowIfFailed(NativeMethods.soamGetServiceDriver(NativeMethods.fy(&unknown)));
+                    SoamException.ThrowIfFailed(NativeMethods.queryInterface(NativeMethods.fz(&unknown), NativeMethods.__uuidofIServiceDriver2(), (void**) NativeMethods.kd(&driver)));
+                    SoamException.ThrowIfFailed(((delegate* unmanaged[Cdecl]<soam.IServiceDriver2*, ManagedServiceContainerProxy*, int>) (*(void***) NativeMethods.ke(&driver))[3])(NativeMethods.ke(&driver), container));
                 }
                 finally
                 {
-                    NativeMethods.destruct(&unknown);
-                    NativeMethods.destruct(&driver);
+                    NativeMethods.fx(&unknown);
+                    NativeMethods.kc(&driver);
                     ManagedServiceContainerProxy.Destroy(container);
                 }
             }
@@ -832,26 +832,26 @@ namespace Platform.Symphony
                 NativeMethods.construct(&urlHolder, (void*) url);
                 NativeMethods.construct(&applicationHolder, (void*) application);
                 ManagedConnSecurityCbProxy* callback = ManagedConnSecurityCbProxy.Create(securityCallback);
-                soam.IObjectUnknownPtr unknown;
-                NativeMethods.construct(&unknown);
-                soam.IConnection3Ptr connection;
-                NativeMethods.construct(&connection);
+                soam.k unknown;
+                NativeMethods.fw(&unknown);
+                soam.bf connection;
+                NativeMethods.mn(&connection);
                 try
                 {
                     soam.IConnectionSecurityCallback* nativeCallback = (soam.IConnectionSecurityCallback*) callback;
                     SoamException.ThrowIfFailed(clusterURL == null
-                        ? NativeMethods.soamConnect((sbyte*) application, null, nativeCallback, 0u, NativeMethods.releaseAndGetAddressOf(&unknown))
-                        : NativeMethods.soamConnectToCluster((sbyte*) url, (sbyte*) application, null, nativeCallback, 0u, NativeMethods.releaseAndGetAddressOf(&unknown)));
-                    SoamException.ThrowIfFailed(NativeMethods.queryInterface(NativeMethods.get(&unknown), NativeMethods.__uuidofIConnection3(), (void**) NativeMethods.releaseAndGetAddressOf(&connection)));
-                    Connection result = new Connection(NativeMethods.get(&connection), callback);
-                    NativeMethods.setNull(&connection);
+                        ? NativeMethods.soamConnect((sbyte*) application, null, nativeCallback, 0u, NativeMethods.fy(&unknown))
+                        : NativeMethods.soamConnectToCluster((sbyte*) url, (sbyte*) application, null, nativeCallback, 0u, NativeMethods.fy(&unknown)));
+                    SoamException.ThrowIfFailed(NativeMethods.queryInterface(NativeMethods.fz(&unknown), NativeMethods.__uuidofIConnection3(), (void**) NativeMethods.mp(&connection)));
+                    Connection result = new Connection(NativeMethods.mq(&connection), callback);
+                    NativeMethods.mr(&connection);
                     callback = null;
                     return result;
                 }
                 finally
                 {
-                    NativeMethods.destruct(&unknown);
-                    NativeMethods.destruct(&connection);
+                    NativeMethods.fx(&unknown);
+                    NativeMethods.mo(&connection);
                     ManagedConnSecurityCbProxy.Destroy(callback);
                     NativeMethods.destruct(&urlHolder);
                     NativeMethods.destruct(&applicationHolder);
